@@ -1,0 +1,233 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Data;
+using System.Data.OleDb;
+using System.Text.RegularExpressions;
+using System.Collections;
+
+namespace syncDrv
+{
+	public class syncClass
+	{
+		private string user;
+		private string psw;
+		private string WebUrl;
+		private string url;	
+		private OleDbConnection dbConnect = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=data\\storage.mdb;Jet OLEDB:Database Password=<DATABASE_PASSWORD>");
+		private string[] movies = null;
+		private string[] localAsin = null;
+		private string[] remoteAsin = null;
+				
+		public syncClass(){}
+
+		public syncClass(string username,string password){
+			user = username;
+			psw = password;
+			WebUrl = "http://203.0.113.10";
+		}
+		
+		private void createURL(){
+			url = WebUrl + "/fromAppUpdate.php?usr=" + user + "&psw=" + psw; 
+		}
+
+		private bool retreiveDVDinformation(){
+			string Result = "";
+			bool Check = false;
+
+			try{
+				HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+				HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
+
+				Stream IS = resp.GetResponseStream();
+				StreamReader SR = new StreamReader(IS);
+
+				char[] CB = new Char[1024];
+
+				int intRead = SR.Read(CB, 0, 1024);
+				
+				while (intRead > 0)
+				{
+					string STR= new string(CB, 0, intRead); 
+					Result += STR;
+					intRead = SR.Read(CB, 0, 1024);
+				}
+
+				SR.Close();
+				IS.Close();
+				resp.Close();
+
+			}	
+			catch{
+				MessageBox.Show("A problem has occured when contacting\r\nthe server", "Could not contact Server", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+
+			if(Result != "ERROR:1\r\n\r\n\r\n" && psw != "" && user != ""){
+				Result = Result.Replace("<br>","@"); 
+				movies = Regex.Split(Result,"@");
+				Check = true;
+			}
+			else{
+				MessageBox.Show("Username or Password is incorrect.","Cannot connection to Database",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+			}
+			return Check;
+		}	
+
+
+		private void getLocalAsin(){
+			try{
+				string sql = "SELECT Asin FROM DVD_discs WHERE userID=?";
+				string returnResult = "";
+
+				dbConnect.Open();
+
+				OleDbCommand ADOcommand = new OleDbCommand(sql, dbConnect);
+				ADOcommand.Parameters.AddWithValue("@userID", user ?? "");
+				OleDbDataReader ADOreader = ADOcommand.ExecuteReader();
+
+				while (ADOreader.Read())
+
+				{
+				   returnResult +=  ADOreader.GetValue(0).ToString()+"~"; 
+				}
+				localAsin = Regex.Split(returnResult,"~");
+			
+				dbConnect.Close();
+			}
+			catch{
+				MessageBox.Show("Could not query Database.","Cannot connection to Database",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+				dbConnect.Close();
+			}
+		}
+
+		private void getOnlineAsin(){
+			
+			remoteAsin = new string[movies.Length];
+			string [] AsinSplit;
+			for(int i=0;i<movies.Length - 1;i++){
+			  AsinSplit = Regex.Split(movies[i].ToString(),"~");
+              remoteAsin[i] = AsinSplit[0].ToString().Remove(0,1);
+			}
+		}
+
+
+		private ArrayList getLocalAsinToRemove(){
+		
+			ArrayList remove = new ArrayList();
+			for(int i=1;i<localAsin.Length;i++){
+			   int RemoteASIN = Array.BinarySearch(remoteAsin,localAsin[i].ToString());
+			   if (RemoteASIN >= 0){ continue; }
+			   else{ remove.Add(localAsin[i].ToString()); }
+			}
+			deleteFromDb(remove);
+			return remove;
+		}
+
+		private void saveToDb(string[] AllMovieData,ArrayList newAsin){
+			try{	
+					string [] Temp;
+					for(int i=0;i<AllMovieData.Length;i++){
+					Temp = Regex.Split(movies[i].ToString(),"~");
+					for(int j=0;j<newAsin.Count;j++){
+						if(newAsin[j].ToString() == Temp[0].ToString().Remove(0,1)){
+							
+								newAsin.RemoveAt(j);
+								dbConnect.Open();
+								if(Temp[5].ToString() == "") Temp[5] = "0";
+
+								for(int k=0;k<Temp.Length;k++){
+									Temp[k] = Temp[k].Replace("'","/amp/");
+								}
+								if(Temp[5].ToString() == "UNKNOWN") Temp[5] = "0";
+								Image myImage = new Bitmap(new System.IO.MemoryStream(new WebClient().DownloadData(Temp[7].ToString().Replace("#",""))));
+								string coverFolder = "data\\covers\\";
+								string coverPath = coverFolder+Temp[0].ToString().Remove(0,1)+".jpg";
+								if(isInsideFolder(coverFolder, coverPath)) myImage.Save(coverPath);
+								string sql = "INSERT INTO DVD_discs(userID,Asin,title,audiance_rating,format,runtime,studio,image_small)"+
+											 "VALUES(?,?,?,?,?,?,?,?)";
+								OleDbCommand ADOcommand = new OleDbCommand(sql,dbConnect);
+								ADOcommand.Parameters.AddWithValue("@userID", user ?? "");
+								ADOcommand.Parameters.AddWithValue("@Asin", Temp[0].ToString().Remove(0,1));
+								ADOcommand.Parameters.AddWithValue("@title", Temp[1].ToString());
+								ADOcommand.Parameters.AddWithValue("@audiance_rating", Temp[3].ToString());
+								ADOcommand.Parameters.AddWithValue("@format", Temp[4].ToString());
+								ADOcommand.Parameters.AddWithValue("@runtime", Temp[5].ToString());
+								ADOcommand.Parameters.AddWithValue("@studio", Temp[6].ToString());
+								ADOcommand.Parameters.AddWithValue("@image_small", Temp[7].ToString());
+								ADOcommand.ExecuteNonQuery();
+								dbConnect.Close();
+							}
+						}
+					}
+
+				}
+			catch(Exception e){
+				dbConnect.Close();
+				MessageBox.Show(e.Message + " <= Has occurred while adding records");
+
+			}
+		}
+		private static bool isInsideFolder(string baseFolder, string path){
+			string basePath = Path.GetFullPath(baseFolder);
+			if(!basePath.EndsWith(Path.DirectorySeparatorChar.ToString())) basePath += Path.DirectorySeparatorChar;
+			return Path.GetFullPath(path).StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
+		}
+
+		private void deleteFromDb(ArrayList delAsin){
+		
+			try{
+				for(int i=0;i<delAsin.Count;i++){
+				string sql = "DELETE FROM DVD_discs WHERE Asin = ? AND userID=?"; 
+				dbConnect.Open();
+				OleDbCommand ADOcommand = new OleDbCommand(sql,dbConnect);
+				ADOcommand.Parameters.AddWithValue("@Asin", delAsin[i].ToString());
+				ADOcommand.Parameters.AddWithValue("@userID", user ?? "");
+				ADOcommand.ExecuteNonQuery();
+				dbConnect.Close();
+				}
+			}
+			catch(Exception e){
+				dbConnect.Close();
+				MessageBox.Show(e.Message + " <= Has occured while deleting records");
+			}
+		}
+
+		public string[] RemoteSortAsin(){
+			Array.Sort(remoteAsin);
+			return remoteAsin;
+		}
+
+		public string[] LocalSortAsin(){
+			Array.Sort(localAsin);
+			return localAsin;
+		}
+
+		public ArrayList getRemoteAsinToAdd(){
+			ArrayList addToLocal = new ArrayList();
+			for(int i=1;i<remoteAsin.Length;i++){
+			   int LocalASIN = Array.BinarySearch(localAsin,remoteAsin[i].ToString());
+			   if (LocalASIN >= 0){ continue; }
+			   else{ 
+				   addToLocal.Add(remoteAsin[i].ToString());
+				   saveToDb(movies,addToLocal);
+			   }
+			}
+			return addToLocal;
+		}
+
+		public ArrayList Run(){
+			this.createURL();
+	
+			if(this.retreiveDVDinformation()){
+			  this.getLocalAsin();
+			  this.getOnlineAsin();
+			  this.LocalSortAsin();
+			  this.RemoteSortAsin();
+			  return this.getLocalAsinToRemove();
+			}
+			return null;
+		}
+	}
+}

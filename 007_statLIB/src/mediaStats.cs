@@ -1,0 +1,202 @@
+using System;
+using System.Net;
+using System.IO;
+using System.Data;
+using System.Data.OleDb;
+
+namespace statLIB
+{
+	public class mediaStats
+	{
+		string username;
+		string password;
+		OleDbConnection dbConnect = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=data\\storage.mdb;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER");
+		string WebUrl = "http://203.0.113.10/";
+		public mediaStats( string usr )
+		{
+			username = usr;
+		}
+		public mediaStats( string usr, string psw )
+		{
+			username = usr;
+			password = psw;
+		}
+
+		public string getLentCDs() {
+			string Url = WebUrl;
+			Url += "fromAPPgetLentCD.php?usr="+username+"&psw="+password;
+			
+			string b="";
+			try
+			{
+				HttpWebRequest FStatWebRequest = (HttpWebRequest)WebRequest.Create(Url);
+				HttpWebResponse FStatWebResponse = (HttpWebResponse)FStatWebRequest.GetResponse();
+				Stream memStream = FStatWebResponse.GetResponseStream();
+				StreamReader memSr = new StreamReader(memStream);
+				char[] cwt = new char[256];
+				int i = memSr.Read(cwt, 0, 256);
+				while (i > 0)
+				{
+					string s = new string(cwt, 0, i);
+					b += s;
+					i = memSr.Read(cwt, 0, 256);
+				}
+				memSr.Close();
+				memStream.Close();
+				FStatWebResponse.Close();
+			} catch {}
+				if(b!="ERROR:1\r\n\r\n\r\n" && password!="" && username!="")
+					b=b.Replace("<br>","");
+				return b;
+		
+		}
+		public string getLentDVDs() {
+			string Url = WebUrl;
+			Url += "fromAPPgetLentDVD.php?usr="+username+"&psw="+password;
+			string b="";
+			try
+			{
+				HttpWebRequest FStatWebRequest = (HttpWebRequest)WebRequest.Create(Url);
+				HttpWebResponse FStatWebResponse = (HttpWebResponse)FStatWebRequest.GetResponse();
+				Stream memStream = FStatWebResponse.GetResponseStream();
+				StreamReader memSr = new StreamReader(memStream);
+				char[] cwt = new char[256];
+				int i = memSr.Read(cwt, 0, 256);
+				while (i > 0)
+				{
+					string s = new string(cwt, 0, i);
+					b += s;
+					i = memSr.Read(cwt, 0, 256);
+				}
+				memSr.Close();
+				memStream.Close();
+				FStatWebResponse.Close();
+			} catch {}
+			if(b!="ERROR:1\r\n\r\n\r\n" && password!="" && username!="")
+				b=b.Replace("<br>","");
+				
+				return b;
+		
+		}
+		public string getWantedDVDcount() {
+			string Url = WebUrl;
+			Url += "fromAPPgetWantedDVD.php?usr="+username+"&psw="+password;
+			
+			string b="";
+			try
+			{
+				HttpWebRequest FStatWebRequest = (HttpWebRequest)WebRequest.Create(Url);
+				HttpWebResponse FStatWebResponse = (HttpWebResponse)FStatWebRequest.GetResponse();
+				Stream memStream = FStatWebResponse.GetResponseStream();
+				StreamReader memSr = new StreamReader(memStream);
+				char[] cwt = new char[256];
+				int i = memSr.Read(cwt, 0, 256);
+				while (i > 0)
+				{
+					string s = new string(cwt, 0, i);
+					b += s;
+					i = memSr.Read(cwt, 0, 256);
+				}
+				memSr.Close();
+				memStream.Close();
+				FStatWebResponse.Close();
+			} catch {}
+			if(b!="ERROR:1\r\n\r\n\r\n" && password!="" && username!="")
+				b=b.Replace("<br>","");
+			return b;
+			
+		}
+		public string getWantedCDcount() {
+			string Url = WebUrl;
+			Url += "fromAPPgetWantedCD.php?usr="+username+"&psw="+password;
+			
+			string b="";
+			try
+			{
+				HttpWebRequest FStatWebRequest = (HttpWebRequest)WebRequest.Create(Url);
+				HttpWebResponse FStatWebResponse = (HttpWebResponse)FStatWebRequest.GetResponse();
+				Stream memStream = FStatWebResponse.GetResponseStream();
+				StreamReader memSr = new StreamReader(memStream);
+				char[] cwt = new char[256];
+				int i = memSr.Read(cwt, 0, 256);
+				while (i > 0)
+				{
+					string s = new string(cwt, 0, i);
+					b += s;
+					i = memSr.Read(cwt, 0, 256);
+				}
+				memSr.Close();
+				memStream.Close();
+				FStatWebResponse.Close();
+			} catch {}
+			if(b!="ERROR:1\r\n\r\n\r\n" && password!="" && username!="")
+				b=b.Replace("<br>","");
+			return b;
+		}
+		public string getCD_MediaCount() {
+			string count = null;
+			try
+			{
+				dbConnect.Open();
+				string Q = "SELECT COUNT(ASIN) FROM CD_discs WHERE userID=?";
+				OleDbCommand dbCommand = new OleDbCommand(Q,dbConnect);
+				dbCommand.Parameters.AddWithValue("@userID", (object)username ?? "");
+				OleDbDataReader dbReader = dbCommand.ExecuteReader();
+			
+				dbReader.Read();
+				count = dbReader.GetValue(0).ToString();
+				dbConnect.Close();
+			} catch {}
+			return count;
+		}
+		public string getDVD_MediaCount() {
+			string count = null;
+			try
+			{
+				dbConnect.Open();
+				string Q = "SELECT COUNT(ASIN) FROM DVD_discs WHERE userID=?";
+				OleDbCommand dbCommand = new OleDbCommand(Q,dbConnect);
+				dbCommand.Parameters.AddWithValue("@userID", (object)username ?? "");
+				OleDbDataReader dbReader = dbCommand.ExecuteReader();
+			
+				dbReader.Read();
+				count = dbReader.GetValue(0).ToString();
+				dbConnect.Close();
+			} catch {}
+			return count;
+		}
+		public string getMP3_Count() {
+			string count = null;
+			try
+			{
+				dbConnect.Open();
+				string Q = "SELECT COUNT(disc_name) FROM mp3Disc WHERE userID=?";
+				OleDbCommand dbCommand = new OleDbCommand(Q,dbConnect);
+				dbCommand.Parameters.AddWithValue("@userID", (object)username ?? "");
+				OleDbDataReader dbReader = dbCommand.ExecuteReader();
+			
+				dbReader.Read();
+				count = dbReader.GetValue(0).ToString();
+				dbConnect.Close();
+			} catch {}
+			return count;
+		}
+		public string get_IndexCount() {
+			string count = null;
+			try
+			{
+				dbConnect.Open();
+				//count index cards
+				string Q = "SELECT COUNT(*) FROM (select DISTINCT(index_name)FROM index_card where userID=?)";
+				OleDbCommand dbCommand = new OleDbCommand(Q,dbConnect);
+				dbCommand.Parameters.AddWithValue("@userID", (object)username ?? "");
+				OleDbDataReader dbReader = dbCommand.ExecuteReader();
+			
+				dbReader.Read();
+				count = dbReader.GetValue(0).ToString();
+				dbConnect.Close();
+			} catch {}
+			return count;
+		}
+	}
+}
