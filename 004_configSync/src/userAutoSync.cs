@@ -1,7 +1,7 @@
 using System;
 using System.Data.OleDb;
 
-namespace configSync
+namespace PrilaRen.configSync
 {
   public class userAutoSync
   {

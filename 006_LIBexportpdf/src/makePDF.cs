@@ -125,7 +125,7 @@ namespace LIBexportpdf
 				document.Open();
 
 				iTextSharp.text.Image logo =
-				iTextSharp.text.Image.GetInstance("images//PDFheader.jpg");
+				iTextSharp.text.Image.GetInstance(Path.GetFullPath("images//PDFheader.jpg"));
 				document.Add(logo);
 
 				for (int y = 0; y < CD.Count; y++)
@@ -176,7 +176,7 @@ namespace LIBexportpdf
 				document.Open();
 
 				iTextSharp.text.Image logo =
-				iTextSharp.text.Image.GetInstance("images//PDFheader.jpg");
+				iTextSharp.text.Image.GetInstance(Path.GetFullPath("images//PDFheader.jpg"));
 				document.Add(logo);
 
 				for (int y = 0; y < DVD.Count; y++)

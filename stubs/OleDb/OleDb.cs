@@ -1,0 +1,147 @@
+// Stand-in for the Jet OLE DB provider (System.Data.OleDb on Windows), which Mono does not implement.
+// Only the members this program calls. The "mdb" file named by Data Source is an SQLite database,
+// reached through Mono.Data.Sqlite; a missing one is created from schema.sql in the same folder.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+
+namespace System.Data.OleDb
+{
+	public enum OleDbType { Boolean, VarWChar }
+
+	public class OleDbConnection : IDisposable
+	{
+		private readonly SqliteConnection connection;
+		private readonly string file;
+		internal readonly List<OleDbDataReader> readers = new List<OleDbDataReader>();
+
+		public OleDbConnection(string connectionString)
+		{
+			Match m = Regex.Match(connectionString, @"Data Source=([^;]*)", RegexOptions.IgnoreCase);
+			file = m.Groups[1].Value.Trim().Replace('\\', '/');
+			connection = new SqliteConnection("Data Source=" + file + ";Version=3");
+		}
+
+		internal SqliteConnection Sqlite { get { return connection; } }
+
+		public ConnectionState State { get { return connection.State; } }
+
+		public void Open()
+		{
+			bool create = !File.Exists(file);
+			connection.Open();
+			if (create)
+			{
+				string schema = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file)), "schema.sql");
+				using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(schema), connection))
+					cmd.ExecuteNonQuery();
+			}
+		}
+
+		// Closing the connection closes the readers still open on it, as OLE DB does.
+		public void Close()
+		{
+			foreach (OleDbDataReader reader in readers.ToArray())
+				reader.Close();
+			connection.Close();
+		}
+
+		public void Dispose() { Close(); }
+	}
+
+	public class OleDbParameter
+	{
+		public object Value { get; set; }
+	}
+
+	// OLE DB binds "?" by position: names are labels only.
+	public class OleDbParameterCollection
+	{
+		internal readonly List<OleDbParameter> items = new List<OleDbParameter>();
+
+		public OleDbParameter Add(string name, OleDbType type)
+		{
+			OleDbParameter p = new OleDbParameter();
+			items.Add(p);
+			return p;
+		}
+
+		public OleDbParameter AddWithValue(string name, object value)
+		{
+			OleDbParameter p = new OleDbParameter();
+			p.Value = value;
+			items.Add(p);
+			return p;
+		}
+	}
+
+	public class OleDbCommand
+	{
+		private readonly string sql;
+		private readonly OleDbConnection connection;
+		private readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
+
+		public OleDbCommand(string sql, OleDbConnection connection)
+		{
+			this.sql = sql;
+			this.connection = connection;
+		}
+
+		public OleDbParameterCollection Parameters { get { return parameters; } }
+
+		private SqliteCommand Build()
+		{
+			if (connection.State != ConnectionState.Open)
+				throw new InvalidOperationException("The connection is not open.");
+			SqliteCommand cmd = new SqliteCommand(sql, connection.Sqlite);
+			foreach (OleDbParameter p in parameters.items)
+				cmd.Parameters.Add(new SqliteParameter { Value = p.Value ?? DBNull.Value });
+			return cmd;
+		}
+
+		public int ExecuteNonQuery()
+		{
+			using (SqliteCommand cmd = Build())
+				return cmd.ExecuteNonQuery();
+		}
+
+		public OleDbDataReader ExecuteReader()
+		{
+			return new OleDbDataReader(Build(), connection);
+		}
+	}
+
+	public class OleDbDataReader : IDisposable
+	{
+		private readonly SqliteCommand command;
+		private readonly SqliteDataReader reader;
+		private readonly OleDbConnection connection;
+
+		internal OleDbDataReader(SqliteCommand command, OleDbConnection connection)
+		{
+			this.command = command;
+			this.connection = connection;
+			reader = command.ExecuteReader();
+			connection.readers.Add(this);
+		}
+
+		public bool HasRows { get { return reader.HasRows; } }
+
+		public bool Read() { return reader.Read(); }
+
+		public object GetValue(int i) { return reader.GetValue(i); }
+
+		public void Close()
+		{
+			if (!reader.IsClosed)
+				reader.Close();
+			command.Dispose();
+			connection.readers.Remove(this);
+		}
+
+		public void Dispose() { Close(); }
+	}
+}
