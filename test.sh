@@ -5,9 +5,13 @@ set -uo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/PrilaRen.Tests/PrilaRen.Tests.csproj -nologo -v q || exit 1
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The stand-in services, started afresh so the online library is the seed's.
+pkill -f stubs/services/webservice.py
+bash stubs/services/start.sh || exit 1
+export http_proxy=http://127.0.0.1:8099
 cd tests/PrilaRen.Tests/bin/Debug/net48
 rm -f data/storage.mdb
-MONO_IOMAP=all timeout 1200 mono "$runner" PrilaRen.Tests.dll -noshadow | tee /tmp/prilaren-tests.log
+MONO_IOMAP=all timeout 1200 mono "$runner" PrilaRen.Tests.dll -noshadow -verbose | tee /tmp/prilaren-tests.log
 rc=${PIPESTATUS[0]}
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' /tmp/prilaren-tests.log | tail -1)
 read -r total errors failed skipped < <(echo "$summary" | tr -dc '0-9 ' | tr -s ' ')

@@ -142,7 +142,7 @@ namespace syncDrv
 								}
 								if(Temp[5].ToString() == "UNKNOWN") Temp[5] = "0";
 								Image myImage = new Bitmap(new System.IO.MemoryStream(new WebClient().DownloadData(Temp[7].ToString().Replace("#",""))));
-								string coverFolder = "data\\covers\\";
+								string coverFolder = "data/covers/";
 								string coverPath = coverFolder+Temp[0].ToString().Remove(0,1)+".jpg";
 								if(isInsideFolder(coverFolder, coverPath)) myImage.Save(coverPath);
 								string sql = "INSERT INTO DVD_discs(userID,Asin,title,audiance_rating,format,runtime,studio,image_small)"+

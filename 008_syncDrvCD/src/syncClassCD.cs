@@ -271,7 +271,7 @@ namespace syncDrvCD
         //build the cover file path for an ASIN inside the covers folder
         private static string coverPath(string asin)
         {
-            string baseDir = Path.GetFullPath("data\\covers\\");
+            string baseDir = Path.GetFullPath("data/covers/");
             string full = Path.GetFullPath(Path.Combine(baseDir, asin + ".jpg"));
             if (!full.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
                 throw new ArgumentException("Invalid cover name: " + asin);

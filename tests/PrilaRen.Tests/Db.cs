@@ -25,9 +25,11 @@ namespace PrilaRen.Tests
         }
 
         public static void Dvd(string user, string asin, string title) =>
-            Scalar("INSERT INTO DVD_discs(userID,Asin,title,audiance_rating,format,runtime,studio,image_small) VALUES(?,?,?,'PG','DVD','100','Studio','')", user, asin, title);
+            Scalar("INSERT INTO DVD_discs(userID,Asin,title,audiance_rating,format,runtime,studio,image_small) VALUES(?,?,?,'PG','DVD','100','Studio',?)", user, asin, title, Cover(asin));
 
         public static void Cd(string user, string asin, string title) =>
-            Scalar("INSERT INTO CD_discs(userID,ASIN,artist,title,label,nb_disc,image_small) VALUES(?,?,'Artist',?,'Label','1','')", user, asin, title);
+            Scalar("INSERT INTO CD_discs(userID,ASIN,artist,title,label,nb_disc,image_small) VALUES(?,?,'Artist',?,'Label','1',?)", user, asin, title, Cover(asin));
+
+        static string Cover(string asin) => "http://images.media-catalog.example/covers/" + asin + ".jpg";
     }
 }

@@ -1,0 +1,103 @@
+#!/usr/bin/env python3
+"""Stand-in for the online library's PHP web service (and the cover-image hosts).
+
+The program reaches it as its HTTP proxy (http_proxy=http://127.0.0.1:PORT): every request arrives
+with the full URL, whatever host the code names, and is answered by the name of the script asked for.
+Accounts and titles come from seed.json and are kept in memory while it runs.
+Usage: webservice.py [port] [seed.json]
+"""
+import json, os, struct, sys, zlib
+from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+from urllib.parse import urlsplit, parse_qs
+
+WRONG_LOGIN = "ERROR:1\r\n\r\n\r\n"
+ALREADY_THERE = "ERROR:3\r\n"
+HERE = os.path.dirname(os.path.abspath(__file__))
+accounts = {}
+
+DVD_FIELDS = ["ASIN_dvd", "title", "prodGroup", "audianceRating", "format", "runtime", "studio", "imageSmall", "imageMedium"]
+CD_FIELDS = ["ASIN_music", "artist", "title", "prodgroup", "label", "nbDisk", "imageSmall", "imageMedium", "tracks"]
+
+
+def png(width, height, seed):
+    """A plain cover picture: one colour taken from the name asked for."""
+    colour = bytes([(seed * 67) % 200 + 40, (seed * 131) % 200 + 40, (seed * 29) % 200 + 40])
+    rows = b"".join(b"\0" + colour * width for _ in range(height))
+    def chunk(kind, data):
+        return struct.pack(">I", len(data)) + kind + data + struct.pack(">I", zlib.crc32(kind + data))
+    return (b"\x89PNG\r\n\x1a\n" + chunk(b"IHDR", struct.pack(">IIBBBBB", width, height, 8, 2, 0, 0, 0))
+            + chunk(b"IDAT", zlib.compress(rows)) + chunk(b"IEND", b""))
+
+
+def add(account, list_name, fields, key, q):
+    titles = account[list_name]
+    if any(t[key] == q.get(key, "") for t in titles):
+        return ALREADY_THERE
+    titles.append({f: q.get(f, "") for f in fields})
+    return "OK\r\n"
+
+
+def remove(account, list_name, key, q):
+    account[list_name] = [t for t in account[list_name] if t[key] != q.get(key, "")]
+    return "OK\r\n"
+
+
+def records(titles, fields):
+    # One record a title, ended by <br>; fields split by "~"; the first field is a line break then the ASIN.
+    return "".join("\n" + "~".join(t.get(f, "") for f in fields) + "#<br>" for t in titles)
+
+
+SCRIPTS = {
+    "fromappid.php": lambda a, q: a["id"] + "\r\n",
+    "fromapp.php": lambda a, q: add(a, "dvds", DVD_FIELDS, "ASIN_dvd", q),
+    "fromappcd.php": lambda a, q: add(a, "cds", CD_FIELDS, "ASIN_music", q),
+    "fromappwanteddvd.php": lambda a, q: add(a, "wantedDvds", DVD_FIELDS, "ASIN_dvd", q),
+    "fromappwantedcd.php": lambda a, q: add(a, "wantedCds", CD_FIELDS, "ASIN_music", q),
+    "fromappdeldvd.php": lambda a, q: remove(a, "dvds", "ASIN_dvd", q),
+    "fromappdelcd.php": lambda a, q: remove(a, "cds", "ASIN_music", q),
+    # DVD: ASIN~title~group~rating~format~runtime~studio~image; CD: ASIN~artist~group~label~discs~title~image
+    "fromappupdate.php": lambda a, q: records(a["dvds"], DVD_FIELDS[:8]),
+    "fromappupdatecd.php": lambda a, q: records(a["cds"], ["ASIN_music", "artist", "prodgroup", "label", "nbDisk", "title", "imageSmall"]),
+    "fromappgetlentdvd.php": lambda a, q: "%d<br>" % a["lentDvds"],
+    "fromappgetlentcd.php": lambda a, q: "%d<br>" % a["lentCds"],
+    "fromappgetwanteddvd.php": lambda a, q: "%d<br>" % len(a["wantedDvds"]),
+    "fromappgetwantedcd.php": lambda a, q: "%d<br>" % len(a["wantedCds"]),
+}
+
+
+class Handler(BaseHTTPRequestHandler):
+    def do_GET(self):
+        url = urlsplit(self.path)
+        script = url.path.rsplit("/", 1)[-1].lower()
+        q = {k: v[0] for k, v in parse_qs(url.query, keep_blank_values=True).items()}
+        if script in SCRIPTS:
+            account = accounts.get(q.get("usr", ""))
+            if account is None or account["password"] != q.get("psw", ""):
+                body = WRONG_LOGIN
+            else:
+                body = SCRIPTS[script](account, q)
+            self.reply(200, "text/html", body.encode("utf-8"))
+        elif script.endswith((".jpg", ".gif", ".png")):
+            self.reply(200, "image/png", png(120, 160, sum(script.encode())))
+        elif script.endswith(".html"):
+            self.reply(200, "text/html", b"<html><body><h1>Help</h1><p>Log on, add titles, make index lists.</p></body></html>")
+        else:
+            self.reply(404, "text/plain", b"not found")
+
+    def reply(self, code, kind, body):
+        self.send_response(code)
+        self.send_header("Content-Type", kind)
+        self.send_header("Content-Length", str(len(body)))
+        self.end_headers()
+        self.wfile.write(body)
+
+    def log_message(self, *args):
+        pass
+
+
+if __name__ == "__main__":
+    port = int(sys.argv[1]) if len(sys.argv) > 1 else 8099
+    seed = sys.argv[2] if len(sys.argv) > 2 else os.path.join(HERE, "seed.json")
+    for a in json.load(open(seed)):
+        accounts[a["user"]] = a
+    ThreadingHTTPServer(("127.0.0.1", port), Handler).serve_forever()

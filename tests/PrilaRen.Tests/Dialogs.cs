@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace PrilaRen.Tests
+{
+    // Closes the message boxes that the code under test shows, keeping their captions, so that no
+    // test waits on a modal dialog. The timer ticks inside the dialog's own message loop.
+    sealed class Dialogs : IDisposable
+    {
+        public readonly List<string> Shown = new List<string>();
+        readonly Timer timer = new Timer { Interval = 50 };
+
+        public Dialogs()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    Shown.Add(f.Text);
+                    f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() => timer.Dispose();
+    }
+}
