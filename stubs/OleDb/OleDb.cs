@@ -62,6 +62,8 @@ namespace System.Data.OleDb
 	{
 		internal readonly List<OleDbParameter> items = new List<OleDbParameter>();
 
+		public int Count { get { return items.Count; } }
+
 		public OleDbParameter Add(string name, OleDbType type)
 		{
 			OleDbParameter p = new OleDbParameter();
