@@ -437,7 +437,7 @@ namespace PrilaRen
 			// 
 			this.TabControl1.BackColor = System.Drawing.Color.Transparent;
 			this.TabControl1.BorderColor = System.Drawing.SystemColors.InactiveBorder;
-			this.TabControl1.DrawMode = Boot.UI.TabDrawMode.OwnerDrawFixed;
+			this.TabControl1.DrawMode = Boot.UI.TabDrawMode.Normal;
 			this.TabControl1.Font = new System.Drawing.Font("Tahoma", 8F);
 			this.TabControl1.Location = new System.Drawing.Point(6, 12);
 			this.TabControl1.Name = "TabControl1";

@@ -361,6 +361,7 @@ namespace PrilaRen
 			// point would find them null.
 			m_DelegateIncProgressBar = new DelegateIncProgressBar(IncProgressBar);
 			m_DelegateThreadFinished = new DelegateThreadFinished(ThreadFinished);
+			m_DelegateThreadScanFinished = new DelegateThreadScanFinished(ThreadScanFinished);
 			m_DelegateThreadUpdateLabels = new DelegateupdateLabels(updateLabels);
 			m_DeleagegoFeed = new DelegategoFeed(goFeed);
 			m_DelegatecaptureImage = new DelegatecaptureImage(captureImage);
