@@ -279,8 +279,6 @@ namespace PrilaRen
 			new indexSearch(this, txtIndexSearch.Text, txtUserName.Text).Run();
 		}
 
-		private fillStorageList shelfPager;
-
 		private void btnViewNext_Click(object sender, EventArgs e)
 		{
 			pageShelf(true);
@@ -299,8 +297,8 @@ namespace PrilaRen
 			if (treeViewIndex.SelectedNode == null)
 				return;
 			string node = treeViewIndex.SelectedNode.Name;
-			if (shelfPager == null)
-				shelfPager = new fillStorageList(this, coverList, imageList2, node, listStorage, txtUserName.Text);
+			// the pager keeps no state between clicks: the page shown is read from the labels
+			fillStorageList shelfPager = new fillStorageList(this, coverList, imageList2, node, listStorage, txtUserName.Text);
 			if (node == "collectionDVDChild")
 			{
 				if (next) shelfPager.viewNextDVDpage(); else shelfPager.viewPrevDVDpage();
