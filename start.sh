@@ -10,6 +10,6 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
   sleep 1
 fi
+export http_proxy=http://127.0.0.1:8099 MONO_IOMAP=all PATH="$PWD/stubs/IExplore:$PATH"
 cd bin/Debug/net48
-export http_proxy=http://127.0.0.1:8099 MONO_IOMAP=all
 exec mono PrilaRen.exe

@@ -30,14 +30,15 @@ namespace PrilaRen.configDrv
         }
 
         /// <summary>
-        /// Saves the login, replacing the one saved before.
+        /// Saves the login, replacing the one saved before; the user's auto-sync choice stays.
         /// </summary>
         public configUser(string user, string psw, bool remember)
         {
             username = user;
             password = psw;
+            bool sync = getSyncStatus();
             execute("DELETE FROM usrInfo", null);
-            execute("INSERT INTO usrInfo(username,password,remember,autosync) VALUES(?,?,?,0)", user, psw, remember);
+            execute("INSERT INTO usrInfo(username,password,remember,autosync) VALUES(?,?,?,?)", user, psw, remember, sync);
         }
 
         /// <summary>

@@ -79,7 +79,7 @@ class Handler(BaseHTTPRequestHandler):
             self.reply(200, "text/html", body.encode("utf-8"))
         elif script.endswith((".jpg", ".gif", ".png")):
             self.reply(200, "image/png", png(120, 160, sum(script.encode())))
-        elif script.endswith(".html"):
+        elif script == "" or script.endswith(".html"):
             self.reply(200, "text/html", b"<html><body><h1>Help</h1><p>Log on, add titles, make index lists.</p></body></html>")
         else:
             self.reply(404, "text/plain", b"not found")

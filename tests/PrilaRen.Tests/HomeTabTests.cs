@@ -1,0 +1,68 @@
+using System.Windows.Forms;
+using Boot.UI;
+using Xunit;
+
+namespace PrilaRen.Tests
+{
+    // The main window as the program builds it, against the web service stand-in (demo / demo).
+    public class HomeTabTests
+    {
+        static void LogOn(MainForm f, string user, string password)
+        {
+            f.Get<TextBox>("txtUserName").Text = user;
+            f.Get<TextBox>("txtPassword").Text = password;
+            f.Handle("btn_login_Click");
+        }
+
+        [Fact]
+        public void LogOnShowsTheTabsAndCountsAndAWrongPasswordDoesNot()
+        {
+            Db.Scalar("DELETE FROM usrInfo");
+            using (new Dialogs())
+            using (var f = new MainForm())
+            {
+                LogOn(f, "demo", "wrong");
+                Assert.Equal("Not Connected...", f.Get<Label>("lblConnected").Text);
+                Assert.Equal("", f.Get<TextBox>("txtUserName").Text);
+                Assert.False(f.Get<SimpleTabPage>("simpleTabPage2").TabVisible);
+
+                LogOn(f, "demo", "demo");
+                Assert.Equal("Connected...", f.Get<Label>("lblConnected").Text);
+                Assert.Equal("Log Out", f.Get<Button>("btn_login").Text);
+                Assert.True(f.Get<SimpleTabPage>("simpleTabPage6").TabVisible);
+                Assert.Equal("2", f.Get<Label>("lblDVDcount").Text);
+                Assert.Equal("1", f.Get<Label>("lblWantedCount").Text);
+                Assert.Equal("3", f.Get<Label>("lblTotalLent").Text);
+
+                f.Handle("btn_login_Click");
+                Assert.Equal("Log On", f.Get<Button>("btn_login").Text);
+                Assert.Equal("", f.Get<TextBox>("txtUserName").Text);
+            }
+        }
+
+        [Fact]
+        public void RememberedLoginLogsOnAtTheNextStartWithAutoSync()
+        {
+            Db.Scalar("DELETE FROM usrInfo");
+            using (new Dialogs())
+            {
+                using (var f = new MainForm())
+                {
+                    LogOn(f, "demo", "demo");
+                    f.Get<CheckBox>("ckbRemember").Checked = true;
+                    f.Get<CheckBox>("cbkAutoSyncStartup").Checked = true;
+                }
+                using (var f = new MainForm())
+                {
+                    Assert.Equal("demo", f.Get<TextBox>("txtUserName").Text);
+                    Assert.True(f.Get<CheckBox>("cbkAutoSyncStartup").Checked);
+                    Assert.Equal("Connected...", f.Get<Label>("lblConnected").Text);
+                    Assert.True(f.Get<SimpleTabPage>("simpleTabPage6").TabVisible);
+
+                    f.Get<CheckBox>("ckbRemember").Checked = false;
+                    Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM usrInfo"));
+                }
+            }
+        }
+    }
+}
