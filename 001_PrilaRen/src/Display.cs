@@ -157,7 +157,6 @@ namespace PrilaRen {
 				formats = Regex.Replace(myRss.Format, "/", "-");
 
 				rssFormatRaw=formats;
-				rssFormatRaw=rssFormatRaw.Remove(rssFormatRaw.Length-1);
 			}
 		}
 		

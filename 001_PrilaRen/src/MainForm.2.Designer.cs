@@ -691,6 +691,7 @@ namespace PrilaRen
 			this.picRedButtonShelf.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 			this.picRedButtonShelf.TabIndex = 139;
 			this.picRedButtonShelf.TabStop = false;
+			this.picRedButtonShelf.WaitOnLoad = true;
 			this.picRedButtonShelf.MouseLeave += new System.EventHandler(this.picRedButtonShelf_MouseLeave);
 			this.picRedButtonShelf.Click += new System.EventHandler(this.picRedButtonShelf_Click);
 			this.picRedButtonShelf.MouseHover += new System.EventHandler(this.picRedButtonShelf_MouseHover);
@@ -722,6 +723,7 @@ namespace PrilaRen
 			this.picRedButtonIndexHome.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 			this.picRedButtonIndexHome.TabIndex = 137;
 			this.picRedButtonIndexHome.TabStop = false;
+			this.picRedButtonIndexHome.WaitOnLoad = true;
 			this.picRedButtonIndexHome.MouseLeave += new System.EventHandler(this.picRedButtonIndexHome_MouseLeave);
 			this.picRedButtonIndexHome.Click += new System.EventHandler(this.picRedButtonIndexHome_Click);
 			this.picRedButtonIndexHome.MouseHover += new System.EventHandler(this.picRedButtonIndexHome_MouseHover);
@@ -753,6 +755,7 @@ namespace PrilaRen
 			this.picRedButtonAddMP3Home.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 			this.picRedButtonAddMP3Home.TabIndex = 135;
 			this.picRedButtonAddMP3Home.TabStop = false;
+			this.picRedButtonAddMP3Home.WaitOnLoad = true;
 			this.picRedButtonAddMP3Home.MouseLeave += new System.EventHandler(this.picRedButtonAddMP3Home_MouseLeave);
 			this.picRedButtonAddMP3Home.Click += new System.EventHandler(this.picRedButtonAddMP3Home_Click);
 			this.picRedButtonAddMP3Home.MouseClick += new System.Windows.Forms.MouseEventHandler(this.picRedButtonAddMP3Home_Click);
@@ -785,6 +788,7 @@ namespace PrilaRen
 			this.picRedButtonAddTitleHome.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 			this.picRedButtonAddTitleHome.TabIndex = 133;
 			this.picRedButtonAddTitleHome.TabStop = false;
+			this.picRedButtonAddTitleHome.WaitOnLoad = true;
 			this.picRedButtonAddTitleHome.MouseLeave += new System.EventHandler(this.picRedButtonAddTitleHome_MouseLeave);
 			this.picRedButtonAddTitleHome.Click += new System.EventHandler(this.picRedButtonAddTitleHome_Click);
 			this.picRedButtonAddTitleHome.MouseHover += new System.EventHandler(this.picRedButtonAddTitleHome_MouseHover);
@@ -1318,6 +1322,7 @@ namespace PrilaRen
 			this.picVidFormat.Size = new System.Drawing.Size(111, 21);
 			this.picVidFormat.TabIndex = 34;
 			this.picVidFormat.TabStop = false;
+			this.picVidFormat.WaitOnLoad = true;
 			this.picVidFormat.Visible = false;
 			// 
 			// lblAsin2
@@ -2087,6 +2092,7 @@ namespace PrilaRen
 			this.picTtileStorage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 			this.picTtileStorage.TabIndex = 75;
 			this.picTtileStorage.TabStop = false;
+			this.picTtileStorage.WaitOnLoad = true;
 			// 
 			// picBtn_searchStorage
 			// 

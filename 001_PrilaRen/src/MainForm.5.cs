@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Net;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using ZaltaNo;
@@ -39,9 +40,10 @@ namespace PrilaRen
 				string url = catalogueUrl + "&SearchIndex=" + SearchIndex + "&ItemPage=" + currentPage + "&Keywords=" + Uri.EscapeDataString(txtKeyword.Text);
 				XmlDocument doc = new XmlDocument();
 				doc.LoadXml(new WebClient().DownloadString(url));
-				XmlNodeList totals = doc.SelectNodes("//*[local-name()='TotalPages' or local-name()='TotalResults']");
+				// both lists are taken before the totals are copied into the items, which would grow them
+				XmlNode[] totals = doc.SelectNodes("//*[local-name()='TotalPages' or local-name()='TotalResults']").Cast<XmlNode>().ToArray();
 				int n = 1;
-				foreach (XmlElement element in doc.GetElementsByTagName("Item"))
+				foreach (XmlElement element in doc.GetElementsByTagName("Item").Cast<XmlElement>().ToArray())
 				{
 					// the page totals stand beside the items: each item gets them, as RSSItem reads
 					foreach (XmlNode total in totals)
@@ -74,6 +76,9 @@ namespace PrilaRen
 			lblUpdated.Text = "Updated: " + DateTime.Now.ToShortTimeString();
 			btnNextPage.Enabled = first != null && currentPage < ToInt(first.TPages);
 			btnPrevPage.Enabled = currentPage > 1;
+			// the search has ended: Stop goes back to Find
+			if (btnUpdate.Text == "Stop")
+				changeBtnState();
 		}
 
 		private static int ToInt(string s)

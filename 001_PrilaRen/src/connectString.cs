@@ -41,7 +41,7 @@ namespace PrilaRen {
 			Display info = new Display();
 			info.makeInfo(myRss);
 			
-			string imageAdd = "data\\covers\\"+info.get_ASIN()+".jpg";
+			string imageAdd = "data/covers/"+info.get_ASIN()+".jpg";
 			
 			/*
 			 passing user = username;
@@ -67,7 +67,7 @@ namespace PrilaRen {
 			Display info = new Display();
 			info.makeInfo(myRss);
 				
-			string imageAdd = "data\\covers\\"+info.get_ASIN()+".jpg";
+			string imageAdd = "data/covers/"+info.get_ASIN()+".jpg";
 			
 			/*
 				Passes smaller string
@@ -144,7 +144,7 @@ namespace PrilaRen {
 		}
 		
 		private static string coverFile(string path) {
-			string baseDir = Path.GetFullPath("data\\covers") + Path.DirectorySeparatorChar;
+			string baseDir = Path.GetFullPath("data/covers") + Path.DirectorySeparatorChar;
 			string full = Path.GetFullPath(path);
 			if(!full.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase)) {
 				throw new ArgumentException("Invalid cover file name: "+path);

@@ -1,19 +1,24 @@
 #!/usr/bin/env python3
-"""Stand-in for the online library's PHP web service (and the cover-image hosts).
+"""Stand-in for the online library's PHP web service, the product catalogue's item search and the
+cover-image hosts.
 
 The program reaches it as its HTTP proxy (http_proxy=http://127.0.0.1:PORT): every request arrives
 with the full URL, whatever host the code names, and is answered by the name of the script asked for.
-Accounts and titles come from seed.json and are kept in memory while it runs.
+Accounts and titles come from seed.json and are kept in memory while it runs; the catalogue's DVDs
+and music CDs come from catalogue.json.
 Usage: webservice.py [port] [seed.json]
 """
 import json, os, struct, sys, zlib
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlsplit, parse_qs
+from xml.sax.saxutils import escape
 
 WRONG_LOGIN = "ERROR:1\r\n\r\n\r\n"
 ALREADY_THERE = "ERROR:3\r\n"
 HERE = os.path.dirname(os.path.abspath(__file__))
 accounts = {}
+catalogue = json.load(open(os.path.join(HERE, "catalogue.json")))
+PAGE_SIZE = 10
 
 DVD_FIELDS = ["ASIN_dvd", "title", "prodGroup", "audianceRating", "format", "runtime", "studio", "imageSmall", "imageMedium"]
 CD_FIELDS = ["ASIN_music", "artist", "title", "prodgroup", "label", "nbDisk", "imageSmall", "imageMedium", "tracks"]
@@ -65,6 +70,33 @@ SCRIPTS = {
 }
 
 
+def element(name, value):
+    return "<%s>%s</%s>" % (name, escape(value), name)
+
+
+def item_xml(item):
+    image = "http://images.media-catalog.example/images/P/%s.01.%s.jpg"
+    attributes = "".join(element(k, item[k]) for k in ("Title", "Director", "RunningTime", "Studio", "AudienceRating", "Artist", "Label", "UPC") if k in item)
+    attributes += "".join(element("Format", f) for f in item.get("Format", []))
+    tracks = "".join('<Disc Number="%d">%s</Disc>' % (d + 1, "".join('<Track Number="%d">%s</Track>' % (t + 1, escape(name)) for t, name in enumerate(disc)))
+                     for d, disc in enumerate(item.get("Tracks", [])))
+    return ("<Item>" + element("ASIN", item["ASIN"]) + element("DetailPageURL", "http://www.media-catalog.example/dp/" + item["ASIN"])
+            + "<SmallImage>%s</SmallImage><MediumImage>%s</MediumImage>" % (element("URL", image % (item["ASIN"], "THUMBZZZ")), element("URL", image % (item["ASIN"], "MZZZZZZZ")))
+            + "<ItemAttributes>" + attributes + "</ItemAttributes>" + ("<Tracks>%s</Tracks>" % tracks if tracks else "") + "</Item>")
+
+
+def item_search(q):
+    """The catalogue's ItemSearch: every word of Keywords in the title, the director or artist, or the UPC."""
+    words = q.get("Keywords", "").lower().split()
+    found = [i for i in catalogue.get(q.get("SearchIndex", ""), [])
+             if words and all(w in " ".join((i["Title"], i.get("Director", ""), i.get("Artist", ""), i["UPC"])).lower() for w in words)]
+    page = max(1, int(q.get("ItemPage", "1") or "1"))
+    pages = (len(found) + PAGE_SIZE - 1) // PAGE_SIZE
+    return ("<?xml version=\"1.0\" encoding=\"UTF-8\"?><ItemSearchResponse><Items>" + element("TotalResults", str(len(found)))
+            + element("TotalPages", str(pages)) + "".join(item_xml(i) for i in found[(page - 1) * PAGE_SIZE:page * PAGE_SIZE])
+            + "</Items></ItemSearchResponse>")
+
+
 class Handler(BaseHTTPRequestHandler):
     def do_GET(self):
         url = urlsplit(self.path)
@@ -77,6 +109,8 @@ class Handler(BaseHTTPRequestHandler):
             else:
                 body = SCRIPTS[script](account, q)
             self.reply(200, "text/html", body.encode("utf-8"))
+        elif script == "xml" and q.get("Service") == "ItemSearch":
+            self.reply(200, "text/xml", item_search(q).encode("utf-8"))
         elif script.endswith((".jpg", ".gif", ".png")):
             self.reply(200, "image/png", png(120, 160, sum(script.encode())))
         elif script == "" or script.endswith(".html"):

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace PrilaRen.Tests
@@ -10,6 +11,7 @@ namespace PrilaRen.Tests
     sealed class Dialogs : IDisposable
     {
         public readonly List<string> Shown = new List<string>();
+        public readonly List<string> Texts = new List<string>();
         readonly Timer timer = new Timer { Interval = 50 };
 
         public Dialogs()
@@ -19,6 +21,7 @@ namespace PrilaRen.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                 {
                     Shown.Add(f.Text);
+                    Texts.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string);
                     f.Close();
                 }
             };

@@ -7,13 +7,6 @@ namespace PrilaRen.Tests
     // The main window as the program builds it, against the web service stand-in (demo / demo).
     public class HomeTabTests
     {
-        static void LogOn(MainForm f, string user, string password)
-        {
-            f.Get<TextBox>("txtUserName").Text = user;
-            f.Get<TextBox>("txtPassword").Text = password;
-            f.Handle("btn_login_Click");
-        }
-
         [Fact]
         public void LogOnShowsTheTabsAndCountsAndAWrongPasswordDoesNot()
         {
@@ -21,12 +14,12 @@ namespace PrilaRen.Tests
             using (new Dialogs())
             using (var f = new MainForm())
             {
-                LogOn(f, "demo", "wrong");
+                f.LogOn("demo", "wrong");
                 Assert.Equal("Not Connected...", f.Get<Label>("lblConnected").Text);
                 Assert.Equal("", f.Get<TextBox>("txtUserName").Text);
                 Assert.False(f.Get<SimpleTabPage>("simpleTabPage2").TabVisible);
 
-                LogOn(f, "demo", "demo");
+                f.LogOn("demo", "demo");
                 Assert.Equal("Connected...", f.Get<Label>("lblConnected").Text);
                 Assert.Equal("Log Out", f.Get<Button>("btn_login").Text);
                 Assert.True(f.Get<SimpleTabPage>("simpleTabPage6").TabVisible);
@@ -48,7 +41,7 @@ namespace PrilaRen.Tests
             {
                 using (var f = new MainForm())
                 {
-                    LogOn(f, "demo", "demo");
+                    f.LogOn("demo", "demo");
                     f.Get<CheckBox>("ckbRemember").Checked = true;
                     f.Get<CheckBox>("cbkAutoSyncStartup").Checked = true;
                 }

@@ -1,0 +1,109 @@
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PrilaRen.Tests
+{
+    // The Add Title tab against the catalogue stand-in, as account newbie / newbie.
+    public class AddTitleTests
+    {
+        static MainForm Open(Dialogs dialogs, bool dvd)
+        {
+            Db.Scalar("DELETE FROM usrInfo");
+            var f = new MainForm();
+            f.Show(); // the search threads report to the shown window through Invoke
+            f.LogOn("newbie", "newbie");
+            f.Handle("lblAddTitleHome_Click");
+            f.Get<RadioButton>(dvd ? "radBtnDVD" : "rabBtnCD").Checked = true;
+            return f;
+        }
+
+        static void Search(MainForm f, string keyword)
+        {
+            f.Get<TextBox>("txtKeyword").Text = keyword;
+            f.Handle("btnUpdate_Click");
+            Assert.Equal("Stop", f.Get<Button>("btnUpdate").Text);
+            Window.Until(() => f.Get<Button>("btnUpdate").Text == "Find");
+        }
+
+        static string Online(string script) =>
+            new WebClient().DownloadString("http://www.media-catalog.example/" + script + "?usr=newbie&psw=newbie");
+
+        [Fact]
+        public void DvdSearchPagesAndAddsATitleOnceAndOneToTheWantedList()
+        {
+            using (var dialogs = new Dialogs())
+            using (var f = Open(dialogs, true))
+            {
+                var list = f.Get<ListView>("listItems");
+                var page = f.Get<Label>("lblCurrentPage");
+                Search(f, "the");
+                Assert.Equal(10, list.Items.Count);
+                Assert.Equal("Items Found: 12", f.Get<Label>("lblItems").Text);
+
+                f.Handle("btnNextPage_Click");
+                Window.Until(() => page.Text == "2");
+                Assert.Equal(new[] { "The Searchers", "The Princess Bride" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
+                Assert.Equal("John Ford", f.Get<Label>("lblDirector2").Text);
+                Assert.False(f.Get<Button>("btnNextPage").Enabled);
+                f.Handle("btnPrevPage_Click");
+                Window.Until(() => page.Text == "1");
+
+                list.Items[3].Selected = true;
+                Assert.Equal("Carol Reed", f.Get<Label>("lblDirector2").Text);
+                f.Handle("btnDVDaddToLib_Click");
+                f.Handle("btnDVDaddToLib_Click");
+                Assert.Equal("The Third Man|104|Full Screen-Black & White", Db.Scalar("SELECT group_concat(title||'|'||runtime||'|'||format) FROM DVD_discs WHERE userID='newbie' AND title LIKE 'The%'"));
+                Assert.True(File.Exists("data/covers/B0DVD00005.jpg"));
+                Assert.Contains("You allready have The Third Man in your local library", dialogs.Texts);
+                Assert.Contains(dialogs.Texts, t => t.StartsWith("Title is allready in your library"));
+                Assert.Contains("B0DVD00005~The Third Man", Online("fromAPPupdate.php"));
+
+                list.Items[7].Selected = true;
+                f.Handle("btnDVDaddToWanted_Click");
+                Assert.Equal("1", f.Get<Label>("lblWantedCount").Text);
+            }
+        }
+
+        [Fact]
+        public void MusicSearchShowsEachDiscsTracksAndAddsTheCd()
+        {
+            using (var dialogs = new Dialogs())
+            using (var f = Open(dialogs, false))
+            {
+                var tracks = f.Get<ListBox>("lstTracks");
+                var disc = f.Get<Label>("lblNbDisc");
+                Search(f, "complete concert");
+                Assert.Equal("Disc 1 of 2", disc.Text);
+                Assert.Equal(new[] { "Tracks for Disc #1", "1-Introduction" }, tracks.Items.Cast<string>().Take(2));
+                f.Handle("btnNextDisc_Click");
+                f.Handle("btnNextDisc_Click");
+                Assert.Equal("Disc 2 of 2", disc.Text);
+                Assert.Equal("1-Walkin'", tracks.Items[1]);
+                f.Handle("btnPrevDisc_Click");
+                Assert.Equal("1-Introduction", tracks.Items[1]);
+
+                f.Handle("btnDVDaddToLib_Click");
+                Assert.Equal("Miles Davis|2", Db.Scalar("SELECT artist||'|'||nb_disc FROM CD_discs WHERE userID='newbie' AND title='The Complete Concert 1964'"));
+                Assert.Contains("B0CD000010", Online("fromAPPupdateCD.php"));
+            }
+        }
+
+        [Fact]
+        public void TypedUpcSearchesAtOnceAndAutoUpdateSendsTheTitle()
+        {
+            using (var dialogs = new Dialogs())
+            using (var f = Open(dialogs, true))
+            {
+                var keyword = f.Get<TextBox>("txtKeyword");
+                f.Get<CheckBox>("ckBoxAutoUpdate").Checked = true;
+                keyword.Text = "085391004080";
+                Window.Until(() => keyword.Text == "");
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM DVD_discs WHERE userID='newbie' AND title='Jaws'"));
+                Assert.False(f.Get<Button>("btnUpdate").Enabled);
+            }
+        }
+    }
+}
