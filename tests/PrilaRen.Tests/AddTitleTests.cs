@@ -9,7 +9,7 @@ namespace PrilaRen.Tests
     // The Add Title tab against the catalogue stand-in, as account newbie / newbie.
     public class AddTitleTests
     {
-        static MainForm Open(Dialogs dialogs, bool dvd)
+        internal static MainForm Open(Dialogs dialogs, bool dvd)
         {
             Db.Scalar("DELETE FROM usrInfo");
             var f = new MainForm();

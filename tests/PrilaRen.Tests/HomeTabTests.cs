@@ -11,9 +11,13 @@ namespace PrilaRen.Tests
         public void LogOnShowsTheTabsAndCountsAndAWrongPasswordDoesNot()
         {
             Db.Scalar("DELETE FROM usrInfo");
-            using (new Dialogs())
+            using (var dialogs = new Dialogs())
             using (var f = new MainForm())
             {
+                // no camera stand-in picture is set in the tests
+                Assert.Contains("No video capture devices found!\r\nBarcode scanner will not be availible.", dialogs.Texts);
+                Assert.False(f.Get<CheckBox>("ckBoxUseWebCam").Enabled);
+
                 f.LogOn("demo", "wrong");
                 Assert.Equal("Not Connected...", f.Get<Label>("lblConnected").Text);
                 Assert.Equal("", f.Get<TextBox>("txtUserName").Text);
