@@ -9,6 +9,9 @@ runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tool
 pkill -f stubs/services/webservice.py
 bash stubs/services/start.sh || exit 1
 export http_proxy=http://127.0.0.1:8099
+# The optical disc of the MP3 card tests: a tmpfs named as a CD device (an ISO image cannot be mounted here).
+mkdir -p /tmp/prilaren-cdrom
+mountpoint -q /tmp/prilaren-cdrom || mount -t tmpfs -o size=20m /dev/cdrom /tmp/prilaren-cdrom || exit 1
 cd tests/PrilaRen.Tests/bin/Debug/net48
 rm -f data/storage.mdb
 MONO_IOMAP=all timeout 1200 mono "$runner" PrilaRen.Tests.dll -noshadow -verbose | tee /tmp/prilaren-tests.log

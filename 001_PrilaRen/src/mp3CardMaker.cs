@@ -94,7 +94,7 @@ namespace PrilaRen
 					add.Parameters.AddWithValue("@disc_id", discId);
 					add.Parameters.AddWithValue("@filename", Path.GetFileName(mp3.FileName));
 					add.Parameters.AddWithValue("@duration", tags.Duration.ToString(@"mm\:ss"));
-					add.Parameters.AddWithValue("@file_size", (new FileInfo(mp3.FileName).Length / 1048576.0).ToString("0.00"));
+					add.Parameters.AddWithValue("@file_size", new FileInfo(mp3.FileName).Length.ToString());
 					add.Parameters.AddWithValue("@album", mp3.AlbumName ?? "");
 					add.Parameters.AddWithValue("@artist", mp3.ArtistName ?? "");
 					add.Parameters.AddWithValue("@title", mp3.SongTitle ?? "");

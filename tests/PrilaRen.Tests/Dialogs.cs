@@ -12,6 +12,8 @@ namespace PrilaRen.Tests
     {
         public readonly List<string> Shown = new List<string>();
         public readonly List<string> Texts = new List<string>();
+        // What to type into the next input box before pressing its OK button (null: cancel it).
+        public string Answer;
         readonly Timer timer = new Timer { Interval = 50 };
 
         public Dialogs()
@@ -20,6 +22,14 @@ namespace PrilaRen.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                 {
+                    TextBox input = f.Controls.OfType<TextBox>().FirstOrDefault();
+                    if (input != null && Answer != null)
+                    {
+                        input.Text = Answer;
+                        Answer = null;
+                        f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                        continue;
+                    }
                     Shown.Add(f.Text);
                     Texts.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string);
                     f.Close();
