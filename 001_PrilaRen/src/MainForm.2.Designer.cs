@@ -2017,7 +2017,6 @@ namespace PrilaRen
 			this.simpleTabPage4.Controls.Add(this.txtIndexSearch);
 			this.simpleTabPage4.Controls.Add(this.btnPDFmake);
 			this.simpleTabPage4.Controls.Add(this.grpBoxFileDiscInformation);
-			this.simpleTabPage4.Controls.Add(this.listViewIndexList);
 			this.simpleTabPage4.Controls.Add(this.grpBoxIndexInfo);
 			this.simpleTabPage4.Controls.Add(this.treeViewIndexList);
 			this.simpleTabPage4.Controls.Add(this.btn_delIndex);
@@ -2025,6 +2024,7 @@ namespace PrilaRen
 			this.simpleTabPage4.Controls.Add(this.btn_CreateIndex);
 			this.simpleTabPage4.Controls.Add(this.pictureBox2);
 			this.simpleTabPage4.Controls.Add(this.grboxInfo2);
+			this.simpleTabPage4.Controls.Add(this.listViewIndexList);
 			this.simpleTabPage4.Location = new System.Drawing.Point(0, 0);
 			this.simpleTabPage4.Name = "simpleTabPage4";
 			this.simpleTabPage4.Size = new System.Drawing.Size(1462, 1208);

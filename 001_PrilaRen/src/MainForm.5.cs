@@ -281,6 +281,8 @@ namespace PrilaRen
 
 		private void picBtn_searchStorage_Click(object sender, EventArgs e)
 		{
+			// the DVD and CD results share the list when both boxes are ticked: it starts empty
+			listViewIndexList.Items.Clear();
 			new indexSearch(this, txtIndexSearch.Text, txtUserName.Text).Run();
 		}
 

@@ -1,18 +1,17 @@
 using System;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace PrilaRen
 {
 	/// <summary>
-	/// The splash screen, shown on a thread of its own while MainForm is being built: its picture
-	/// is the splash2 resource, Status is the line of text under it.
+	/// The splash screen, shown while MainForm is being built: its picture is the splash2
+	/// resource, Status is the line of text under it. It lives on the program's one UI thread
+	/// (a second one shares the X11 event queue under Mono) and repaints on each Status.
 	/// </summary>
 	public class Splasher : Form
 	{
 		private static Splasher splash;
-		private static readonly ManualResetEvent shown = new ManualResetEvent(false);
 		private readonly Label lblStatus = new Label();
 
 		private Splasher()
@@ -30,22 +29,15 @@ namespace PrilaRen
 		}
 
 		/// <summary>
-		/// Shows the splash screen and returns once it is up.
+		/// Shows the splash screen.
 		/// </summary>
-		public static void Show()
+		public static new void Show()
 		{
 			if (splash != null)
 				return;
-			Thread t = new Thread(delegate ()
-			{
-				splash = new Splasher();
-				splash.Shown += delegate { shown.Set(); };
-				Application.Run(splash);
-			});
-			t.IsBackground = true;
-			t.SetApartmentState(ApartmentState.STA);
-			t.Start();
-			shown.WaitOne();
+			splash = new Splasher();
+			((Form)splash).Show();
+			splash.Refresh();
 		}
 
 		public static string Status
@@ -54,7 +46,10 @@ namespace PrilaRen
 			{
 				Splasher s = splash;
 				if (s != null)
-					s.Invoke((MethodInvoker)delegate { s.lblStatus.Text = value; });
+				{
+					s.lblStatus.Text = value;
+					s.Refresh();
+				}
 			}
 		}
 
@@ -63,7 +58,7 @@ namespace PrilaRen
 			Splasher s = splash;
 			splash = null;
 			if (s != null)
-				s.Invoke((MethodInvoker)delegate { ((Form)s).Close(); });
+				((Form)s).Close();
 		}
 	}
 }

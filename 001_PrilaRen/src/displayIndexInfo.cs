@@ -168,9 +168,10 @@ namespace PrilaRen
         }
 
         /// <summary>
-        /// Fills titleList with one row per slot, in pos order: slot number (column 8), media type,
-        /// title. DVD and CD titles come from a second query keyed by the ASIN in column 3. MP3
-        /// discs show column 3 directly, and empty slots show column 3 and "-".
+        /// Fills titleList with one row per slot, in pos order: media type, title, slot number
+        /// (column 8), the order of its Media and Titles columns that a click on a row reads. DVD
+        /// and CD titles come from a second query keyed by the ASIN in column 3. MP3 discs show
+        /// column 3 directly, and empty slots show "-" and column 3.
         /// </summary>
         private void InfoFillListView()
         {
@@ -205,7 +206,7 @@ namespace PrilaRen
                             // of the list is abandoned.
                             r2.Read();
 
-                            titleList.Items.Add(new ListViewItem(new string[] { r.GetValue(8).ToString(), "DVD Disc", r2.GetValue(0).ToString() }));
+                            titleList.Items.Add(new ListViewItem(new string[] { "DVD Disc", r2.GetValue(0).ToString(), r.GetValue(8).ToString() }));
                         }
                         else if (r.GetValue(4).ToString() == "Music CD")
                         {
@@ -215,15 +216,15 @@ namespace PrilaRen
                             cmd2.Parameters.AddWithValue("@userID", user ?? "");
                             System.Data.OleDb.OleDbDataReader r2 = cmd2.ExecuteReader();
                             r2.Read();
-                            titleList.Items.Add(new ListViewItem(new string[] { r.GetValue(8).ToString(), "Music CD", r2.GetValue(0).ToString() }));
+                            titleList.Items.Add(new ListViewItem(new string[] { "Music CD", r2.GetValue(0).ToString(), r.GetValue(8).ToString() }));
                         }
                         else if (r.GetValue(4).ToString() == "MP3 Disc")
                         {
-                            titleList.Items.Add(new ListViewItem(new string[] { r.GetValue(8).ToString(), "MP3 Disc", r.GetValue(3).ToString() }));
+                            titleList.Items.Add(new ListViewItem(new string[] { "MP3 Disc", r.GetValue(3).ToString(), r.GetValue(8).ToString() }));
                         }
                         else if (r.GetValue(4).ToString() == "none")
                         {
-                            titleList.Items.Add(new ListViewItem(new string[] { r.GetValue(8).ToString(), r.GetValue(3).ToString(), "-" }));
+                            titleList.Items.Add(new ListViewItem(new string[] { "-", r.GetValue(3).ToString(), r.GetValue(8).ToString() }));
                         }
                     }
                     dbConnect.Close();
@@ -335,7 +336,7 @@ namespace PrilaRen
                     m_form.lblRatingLabel.Text = "MPAA Rating:";
                     m_form.lblRating.Text = r.GetValue(4).ToString();
                     m_form.lblMediaType.Text = "DVD Movie";
-                    m_form.picTtileStorage.ImageLocation = "data\\covers\\" + r.GetValue(2).ToString() + ".jpg";
+                    m_form.picTtileStorage.ImageLocation = "data/covers/" + r.GetValue(2).ToString() + ".jpg";
                     m_form.picCD_DVDlogo.Image = PrilaRen.Properties.Resources.LOGO_DVD;
                     // Collection level by DVD count on the form: below 500 default, 500 to 999
                     // gold, 1000 and up platinum. A non-numeric label throws and skips the rest.
@@ -419,7 +420,7 @@ namespace PrilaRen
                     m_form.lblRating.Text = r.GetValue(6).ToString();
                     m_form.lblFormat.Text = "";
                     m_form.lblMediaType.Text = "Music CD";
-                    m_form.picTtileStorage.ImageLocation = "data\\covers\\" + r.GetValue(2).ToString() + ".jpg";
+                    m_form.picTtileStorage.ImageLocation = "data/covers/" + r.GetValue(2).ToString() + ".jpg";
                     m_form.picCD_DVDlogo.Image = PrilaRen.Properties.Resources.LOGO_CD;
                     if (Convert.ToInt32(m_form.lblCDcount.Text) < 500)
                     {

@@ -286,6 +286,8 @@ namespace PrilaRen
             this.DragAndDropListViewExist.TabIndex = 29;
             this.DragAndDropListViewExist.UseCompatibleStateImageBehavior = false;
             this.DragAndDropListViewExist.View = System.Windows.Forms.View.Details;
+            this.DragAndDropListViewExist.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DragAndDropListViewExist_MouseDown);
+            this.DragAndDropListViewExist.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DragAndDropListViewExist_MouseUp);
             // 
             // columnHeader5
             // 
@@ -311,8 +313,8 @@ namespace PrilaRen
             this.ClientSize = new System.Drawing.Size(912, 482);
             this.Controls.Add(this.DragAndDropListViewExist);
             this.Controls.Add(this.btnFrmEditFinish);
-            this.Controls.Add(this.lblTrash);
             this.Controls.Add(this.indexGarbage);
+            this.Controls.Add(this.lblTrash);
             this.Controls.Add(this.cboxChooseMedia);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.label3);

@@ -116,31 +116,48 @@ namespace System.Data.OleDb
 		}
 	}
 
+	// The rows are read at once and the SQLite statement finished, so that no read keeps the
+	// database locked: Jet lets a connection write while readers are still open, on it or on others.
 	public class OleDbDataReader : IDisposable
 	{
-		private readonly SqliteCommand command;
-		private readonly SqliteDataReader reader;
+		private readonly List<object[]> rows = new List<object[]>();
 		private readonly OleDbConnection connection;
+		private int current = -1;
+		private bool closed;
 
 		internal OleDbDataReader(SqliteCommand command, OleDbConnection connection)
 		{
-			this.command = command;
 			this.connection = connection;
-			reader = command.ExecuteReader();
+			using (command)
+			using (SqliteDataReader reader = command.ExecuteReader())
+				while (reader.Read())
+				{
+					object[] row = new object[reader.FieldCount];
+					reader.GetValues(row);
+					rows.Add(row);
+				}
 			connection.readers.Add(this);
 		}
 
-		public bool HasRows { get { return reader.HasRows; } }
+		public bool HasRows { get { return rows.Count > 0; } }
 
-		public bool Read() { return reader.Read(); }
+		public bool Read()
+		{
+			if (closed)
+				throw new InvalidOperationException("The reader is closed.");
+			return ++current < rows.Count;
+		}
 
-		public object GetValue(int i) { return reader.GetValue(i); }
+		public object GetValue(int i)
+		{
+			if (closed || current < 0 || current >= rows.Count)
+				throw new InvalidOperationException("No data exists for the row.");
+			return rows[current][i];
+		}
 
 		public void Close()
 		{
-			if (!reader.IsClosed)
-				reader.Close();
-			command.Dispose();
+			closed = true;
 			connection.readers.Remove(this);
 		}
 

@@ -14,6 +14,8 @@ namespace PrilaRen.Tests
         public readonly List<string> Texts = new List<string>();
         // What to type into the next input box before pressing its OK button (null: cancel it).
         public string Answer;
+        // The button to press on the next message box that has one so named (null: close it).
+        public string Press;
         readonly Timer timer = new Timer { Interval = 50 };
 
         public Dialogs()
@@ -28,6 +30,14 @@ namespace PrilaRen.Tests
                         input.Text = Answer;
                         Answer = null;
                         f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                        continue;
+                    }
+                    Button press = f.Controls.OfType<Button>().FirstOrDefault(b => Press != null && b.Text.Replace("&", "") == Press);
+                    if (press != null)
+                    {
+                        Press = null;
+                        Shown.Add(f.Text);
+                        press.PerformClick();
                         continue;
                     }
                     Shown.Add(f.Text);
