@@ -13,7 +13,7 @@ export http_proxy=http://127.0.0.1:8099
 mkdir -p /tmp/prilaren-cdrom
 mountpoint -q /tmp/prilaren-cdrom || mount -t tmpfs -o size=20m /dev/cdrom /tmp/prilaren-cdrom || exit 1
 cd tests/PrilaRen.Tests/bin/Debug/net48
-rm -f data/storage.mdb
+rm -f data/storage.mdb data/covers/*.jpg
 MONO_IOMAP=all timeout 1200 mono "$runner" PrilaRen.Tests.dll -noshadow -verbose | tee /tmp/prilaren-tests.log
 rc=${PIPESTATUS[0]}
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' /tmp/prilaren-tests.log | tail -1)

@@ -2092,7 +2092,6 @@ namespace PrilaRen
 			this.picTtileStorage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 			this.picTtileStorage.TabIndex = 75;
 			this.picTtileStorage.TabStop = false;
-			this.picTtileStorage.WaitOnLoad = true;
 			// 
 			// picBtn_searchStorage
 			// 
