@@ -469,8 +469,9 @@ namespace PrilaRen
                     }
                 }
                 // The saved position is the row's list index plus one, not its pos column, so the
-                // on-screen order is what gets written.
-                for (int j = 0; j < DragAndDropListViewExist.Items.Count; j++)
+                // on-screen order is what gets written. From the last row up: an empty slot pushed
+                // down is renamed after the one below it has moved on, so no two share a name.
+                for (int j = DragAndDropListViewExist.Items.Count - 1; j >= 0; j--)
                 {
                     string test_media = DragAndDropListViewExist.Items[j].SubItems[0].Text;
                     switch (test_media)

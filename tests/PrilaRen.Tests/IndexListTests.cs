@@ -92,15 +92,15 @@ namespace PrilaRen.Tests
                 var combo = edit.Get<ComboBox>("cboxChooseMedia");
                 combo.SelectedIndex = 0;
                 var choose = edit.Get<DragAndDropListView>("DragAndDropListViewChooseFrom");
-                // an empty slot to the recycle can, Zeta in at the end, Epsilon moved to the top
+                // an empty slot to the recycle can, Zeta in after the titles, Epsilon moved to the top
                 Window.Drop(edit.Get<DragAndDropListView>("indexGarbage"), 0, exist.Items[11]);
                 edit.Call("DragAndDropListViewChooseFrom_MouseDown", choose, null);
-                Window.Drop(exist, 99, Row(choose, "Zeta"));
+                Window.Drop(exist, 2, Row(choose, "Zeta"));
                 edit.Call("DragAndDropListViewExist_MouseDown", exist, null);
                 Window.Drop(exist, 0, Row(exist, "Epsilon"));
                 edit.Handle("btnFrmEditFinish_Click");
-                Assert.Equal(new[] { "BL0012|DVD Disc", "BL0011|DVD Disc" }, Slots("Shelf D").Take(2));
-                Assert.Equal("BL0013|DVD Disc", Slots("Shelf D")[11]);
+                Assert.Equal(new[] { "BL0012|DVD Disc", "BL0011|DVD Disc", "BL0013|DVD Disc", "<empty> slot# 4|none" }, Slots("Shelf D").Take(4));
+                Assert.Equal("<empty> slot# 12|none", Slots("Shelf D")[11]);
 
                 var tree = f.Get<TreeView>("treeViewIndexList");
                 tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Shelf D");
