@@ -11,12 +11,13 @@ namespace PrilaRen
 	class searchThread
 	{
 		private MainForm m_form;
-		private ManualResetEvent m_EventStop, m_EventStopped;
 
+		/// <summary>
+		/// The search runs to its end on the form's thread, so the stop events the caller passes,
+		/// as to loadProgess, are not needed here.
+		/// </summary>
 		public searchThread(ManualResetEvent eventStop, ManualResetEvent eventStopped, MainForm form)
 		{
-			m_EventStop = eventStop;
-			m_EventStopped = eventStopped;
 			m_form = form;
 		}
 
