@@ -9,13 +9,9 @@ namespace PrilaRen.Tests
     // The Add Title tab against the catalogue stand-in, as account newbie / newbie.
     public class AddTitleTests
     {
-        internal static MainForm Open(Dialogs dialogs, bool dvd)
+        internal static MainForm Open(bool dvd)
         {
-            Db.Scalar("DELETE FROM usrInfo");
-            var f = new MainForm();
-            f.Show(); // the search threads report to the shown window through Invoke
-            f.LogOn("newbie", "newbie");
-            f.Handle("lblAddTitleHome_Click");
+            var f = Window.OpenTab("newbie", "lblAddTitleHome_Click");
             f.Get<RadioButton>(dvd ? "radBtnDVD" : "rabBtnCD").Checked = true;
             return f;
         }
@@ -35,7 +31,7 @@ namespace PrilaRen.Tests
         public void DvdSearchPagesAndAddsATitleOnceAndOneToTheWantedList()
         {
             using (var dialogs = new Dialogs())
-            using (var f = Open(dialogs, true))
+            using (var f = Open(true))
             {
                 var list = f.Get<ListView>("listItems");
                 var page = f.Get<Label>("lblCurrentPage");
@@ -71,7 +67,7 @@ namespace PrilaRen.Tests
         public void MusicSearchShowsEachDiscsTracksAndAddsTheCd()
         {
             using (var dialogs = new Dialogs())
-            using (var f = Open(dialogs, false))
+            using (var f = Open(false))
             {
                 var tracks = f.Get<ListBox>("lstTracks");
                 var disc = f.Get<Label>("lblNbDisc");
@@ -95,7 +91,7 @@ namespace PrilaRen.Tests
         public void TypedUpcSearchesAtOnceAndAutoUpdateSendsTheTitle()
         {
             using (var dialogs = new Dialogs())
-            using (var f = Open(dialogs, true))
+            using (var f = Open(true))
             {
                 var keyword = f.Get<TextBox>("txtKeyword");
                 f.Get<CheckBox>("ckBoxAutoUpdate").Checked = true;

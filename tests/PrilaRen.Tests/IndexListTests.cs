@@ -7,16 +7,6 @@ namespace PrilaRen.Tests
     // Index lists on the Search Title tab, as account newbie / newbie with titles of its own.
     public class IndexListTests
     {
-        static MainForm Open()
-        {
-            Db.Scalar("DELETE FROM usrInfo");
-            var f = new MainForm();
-            f.Show();
-            f.LogOn("newbie", "newbie");
-            f.Handle("lblIndexHome_Click");
-            return f;
-        }
-
         static ListViewItem Row(ListView list, string title) => list.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == title);
 
         static string[] Slots(string list) =>
@@ -39,7 +29,7 @@ namespace PrilaRen.Tests
         public void ListsAreMadeViewedSearchedAndTheirTitlesDeleted()
         {
             using (var dialogs = new Dialogs())
-            using (var f = Open())
+            using (var f = Window.OpenTab("newbie", "lblIndexHome_Click"))
             {
                 Db.Dvd("newbie", "BL0001", "Alpha");
                 Db.Dvd("newbie", "BL0002", "Beta");
@@ -79,7 +69,7 @@ namespace PrilaRen.Tests
         public void ListIsEditedAndDeleted()
         {
             using (var dialogs = new Dialogs())
-            using (var f = Open())
+            using (var f = Window.OpenTab("newbie", "lblIndexHome_Click"))
             {
                 Db.Dvd("newbie", "BL0011", "Delta");
                 Db.Dvd("newbie", "BL0012", "Epsilon");

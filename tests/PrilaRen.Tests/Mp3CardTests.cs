@@ -37,13 +37,9 @@ namespace PrilaRen.Tests
         [Fact]
         public void CardsAreMadeFromDiscsBrowsedSearchedAndDeleted()
         {
-            Db.Scalar("DELETE FROM usrInfo");
             using (var dialogs = new Dialogs())
-            using (var f = new MainForm())
+            using (var f = Window.OpenTab("newbie", "lblMP3Home_Click"))
             {
-                f.Show();
-                f.LogOn("newbie", "newbie");
-                f.Handle("lblMP3Home_Click");
                 var cards = f.Get<ListView>("lstViewMp3IndexCard");
                 var files = f.Get<ListView>("lstViewTitlesFound");
 

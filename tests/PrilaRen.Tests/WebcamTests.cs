@@ -13,7 +13,7 @@ namespace PrilaRen.Tests
         static MainForm StartScan(Dialogs dialogs, string picture)
         {
             Environment.SetEnvironmentVariable("PRILAREN_CAMERA", picture);
-            var f = AddTitleTests.Open(dialogs, true);
+            var f = AddTitleTests.Open(true);
             f.Get<CheckBox>("ckBoxUseWebCam").Checked = true;
             f.Handle("btnScanBarCode_Click");
             Assert.Equal("Stop", f.Get<Button>("btnScanBarCode").Text);

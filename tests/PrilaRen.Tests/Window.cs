@@ -39,6 +39,18 @@ namespace PrilaRen.Tests
 
         public static T Get<T>(this Form f, string field) => (T)f.GetType().GetField(field, Members).GetValue(f);
 
+        // A fresh start with no saved login, shown (threads report to it through Invoke), logged
+        // on as user with the password user, on the tab the Home tab's label leads to.
+        public static MainForm OpenTab(string user, string homeLabel)
+        {
+            Db.Scalar("DELETE FROM usrInfo");
+            var f = new MainForm();
+            f.Show();
+            f.LogOn(user, user);
+            f.Handle(homeLabel);
+            return f;
+        }
+
         public static void LogOn(this MainForm f, string user, string password)
         {
             f.Get<TextBox>("txtUserName").Text = user;
