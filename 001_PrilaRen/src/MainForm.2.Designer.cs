@@ -1237,7 +1237,6 @@ namespace PrilaRen
 			// 
 			// label14
 			// 
-			this.label14.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.label14.AutoSize = true;
 			this.label14.BackColor = System.Drawing.Color.Transparent;
 			this.label14.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1250,7 +1249,6 @@ namespace PrilaRen
 			// 
 			// label13
 			// 
-			this.label13.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.label13.AutoSize = true;
 			this.label13.BackColor = System.Drawing.Color.Transparent;
 			this.label13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1263,7 +1261,6 @@ namespace PrilaRen
 			// 
 			// label12
 			// 
-			this.label12.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.label12.AutoSize = true;
 			this.label12.BackColor = System.Drawing.Color.Transparent;
 			this.label12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1276,7 +1273,6 @@ namespace PrilaRen
 			// 
 			// label11
 			// 
-			this.label11.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.label11.AutoSize = true;
 			this.label11.BackColor = System.Drawing.Color.Transparent;
 			this.label11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1289,7 +1285,6 @@ namespace PrilaRen
 			// 
 			// label10
 			// 
-			this.label10.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.label10.AutoSize = true;
 			this.label10.BackColor = System.Drawing.Color.Transparent;
 			this.label10.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1302,7 +1297,6 @@ namespace PrilaRen
 			// 
 			// label9
 			// 
-			this.label9.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.label9.AutoSize = true;
 			this.label9.BackColor = System.Drawing.Color.Transparent;
 			this.label9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1327,7 +1321,6 @@ namespace PrilaRen
 			// 
 			// lblAsin2
 			// 
-			this.lblAsin2.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.lblAsin2.AutoSize = true;
 			this.lblAsin2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblAsin2.Location = new System.Drawing.Point(52, 292);
@@ -1363,7 +1356,6 @@ namespace PrilaRen
 			// 
 			// lblStudio2
 			// 
-			this.lblStudio2.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.lblStudio2.AutoSize = true;
 			this.lblStudio2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblStudio2.Location = new System.Drawing.Point(65, 274);
@@ -1374,7 +1366,6 @@ namespace PrilaRen
 			// 
 			// lblRating2
 			// 
-			this.lblRating2.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.lblRating2.AutoSize = true;
 			this.lblRating2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblRating2.Location = new System.Drawing.Point(94, 259);
@@ -1384,7 +1375,6 @@ namespace PrilaRen
 			// 
 			// lblMinutes2
 			// 
-			this.lblMinutes2.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.lblMinutes2.AutoSize = true;
 			this.lblMinutes2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblMinutes2.Location = new System.Drawing.Point(74, 242);
@@ -1394,7 +1384,6 @@ namespace PrilaRen
 			// 
 			// lblDirector2
 			// 
-			this.lblDirector2.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.lblDirector2.AutoSize = true;
 			this.lblDirector2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblDirector2.Location = new System.Drawing.Point(71, 223);
@@ -1405,7 +1394,6 @@ namespace PrilaRen
 			// 
 			// lblTitle2
 			// 
-			this.lblTitle2.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.lblTitle2.AutoSize = true;
 			this.lblTitle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblTitle2.Location = new System.Drawing.Point(52, 206);

@@ -88,6 +88,26 @@ namespace PrilaRen.Tests
         }
 
         [Fact]
+        public void EachDetailStaysOnItsCaptionsRowOverSelectionsAndASwitchOfMedia()
+        {
+            using (var dialogs = new Dialogs())
+            using (var f = Open(false))
+            {
+                Search(f, "miles");
+                f.Get<RadioButton>("radBtnDVD").Checked = true;
+                Search(f, "the");
+                var list = f.Get<ListView>("listItems");
+                foreach (int i in new[] { 0, 1, 3, 4 })
+                    list.Items[i].Selected = true;
+                Assert.Equal("Buster Keaton", f.Get<Label>("lblDirector2").Text);
+                // The captions stand on the designer's rows, each detail on its caption's.
+                var rows = new[] { ("label9", "lblTitle2"), ("label10", "lblDirector2"), ("label11", "lblMinutes2"), ("label12", "lblRating2"), ("label13", "lblStudio2"), ("label14", "lblAsin2") };
+                Assert.Equal(new[] { 206, 223, 242, 259, 274, 292 }, rows.Select(r => f.Get<Label>(r.Item1).Top));
+                Assert.Equal(rows.Select(r => f.Get<Label>(r.Item1).Top), rows.Select(r => f.Get<Label>(r.Item2).Top));
+            }
+        }
+
+        [Fact]
         public void TypedUpcSearchesAtOnceAndAutoUpdateSendsTheTitle()
         {
             using (var dialogs = new Dialogs())
