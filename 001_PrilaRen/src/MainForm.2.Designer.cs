@@ -1223,7 +1223,6 @@ namespace PrilaRen
 			// 
 			// lblAudioTracks
 			// 
-			this.lblAudioTracks.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.lblAudioTracks.AutoSize = true;
 			this.lblAudioTracks.BackColor = System.Drawing.Color.Transparent;
 			this.lblAudioTracks.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1593,7 +1592,6 @@ namespace PrilaRen
 			// 
 			// rabBtnCD
 			// 
-			this.rabBtnCD.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.rabBtnCD.AutoSize = true;
 			this.rabBtnCD.Location = new System.Drawing.Point(98, 68);
 			this.rabBtnCD.Name = "rabBtnCD";
@@ -1605,7 +1603,6 @@ namespace PrilaRen
 			// 
 			// radBtnDVD
 			// 
-			this.radBtnDVD.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.radBtnDVD.AutoSize = true;
 			this.radBtnDVD.Location = new System.Drawing.Point(98, 46);
 			this.radBtnDVD.Name = "radBtnDVD";

@@ -94,6 +94,8 @@ namespace PrilaRen.Tests
             using (var f = Open(false))
             {
                 Search(f, "miles");
+                // "Audio Tracks:" below the ASIN row, the two choices below the heading, on the designer's rows.
+                Assert.Equal(new[] { 292, 306, 46, 68 }, new[] { "label14", "lblAudioTracks", "radBtnDVD", "rabBtnCD" }.Select(n => f.Get<Control>(n).Top));
                 f.Get<RadioButton>("radBtnDVD").Checked = true;
                 Search(f, "the");
                 var list = f.Get<ListView>("listItems");
