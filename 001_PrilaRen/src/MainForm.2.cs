@@ -100,7 +100,7 @@ namespace PrilaRen
 						if (items.GetValue(i).ToString() == "Widescreen")
 						{
 							//make room for image
-							this.lstFormat.Location = new Point(157,53);
+							this.lstFormat.Top = 53;
 							// show image
 							this.picVidFormat.Visible = true;
 							this.picVidFormat.ImageLocation = "http://www.sendit.com/img/format/wide.gif";
@@ -460,6 +460,8 @@ namespace PrilaRen
 					label10.Visible = true;
 					label11.Visible = false;
 					label12.Visible = false;
+					label13.Visible = true;
+					label14.Visible = true;
 					lblRating2.Visible = false;
 					lblMinutes2.Visible = false;
 					this.lblNbDisc.Visible = true;
@@ -563,7 +565,7 @@ namespace PrilaRen
         {
 			// Undoes the list shift and the Widescreen image from the previous selection before
 			// the new details are loaded.
-			this.lstFormat.Location = new Point(157,33);
+			this.lstFormat.Top = 33;
 			this.picVidFormat.Visible = false;
             this.lblTitle2.Text = "Title:";
             this.displayImageSelectedItem(this.picMediumImage,"medium");

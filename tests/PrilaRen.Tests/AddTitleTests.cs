@@ -94,6 +94,9 @@ namespace PrilaRen.Tests
             using (var f = Open(false))
             {
                 Search(f, "miles");
+                f.Get<ListView>("listItems").Items[0].Selected = true;
+                // Music CDs chosen first: the label and the ASIN have their captions.
+                Assert.True(f.Get<Label>("label13").Visible && f.Get<Label>("label14").Visible);
                 // "Audio Tracks:" below the ASIN row, the two choices below the heading, on the designer's rows.
                 Assert.Equal(new[] { 292, 306, 46, 68 }, new[] { "label14", "lblAudioTracks", "radBtnDVD", "rabBtnCD" }.Select(n => f.Get<Control>(n).Top));
                 f.Get<RadioButton>("radBtnDVD").Checked = true;
@@ -102,6 +105,8 @@ namespace PrilaRen.Tests
                 foreach (int i in new[] { 0, 1, 3, 4 })
                     list.Items[i].Selected = true;
                 Assert.Equal("Buster Keaton", f.Get<Label>("lblDirector2").Text);
+                // After a Widescreen title and one without, the format list stands under the format picture, beside the cover.
+                Assert.Equal(f.Get<PictureBox>("picVidFormat").Left, f.Get<ListBox>("lstFormat").Left);
                 // The captions stand on the designer's rows, each detail on its caption's.
                 var rows = new[] { ("label9", "lblTitle2"), ("label10", "lblDirector2"), ("label11", "lblMinutes2"), ("label12", "lblRating2"), ("label13", "lblStudio2"), ("label14", "lblAsin2") };
                 Assert.Equal(new[] { 206, 223, 242, 259, 274, 292 }, rows.Select(r => f.Get<Label>(r.Item1).Top));
