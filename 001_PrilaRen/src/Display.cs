@@ -200,6 +200,8 @@ namespace PrilaRen {
 			set_DiscsTracks();
 			
 			string[][] getTrackData = rssDiscNumber;
+			discInfoRaw = "";
+			if(getTrackData == null) { return; }
 			
 			for(int iDisc = 0; iDisc < getTrackData.Length; iDisc++) {
 				for(int iTrack = 0; iTrack < getTrackData[iDisc].Length; iTrack++) {

@@ -238,6 +238,10 @@ namespace PrilaRen
 		/// </summary>
 		private void startWorkerThread()
 		{
+            // A search still running (a keyword typed on after its twelfth digit) is stopped with
+            // its progress thread first, so no earlier worker runs on beside the new ones.
+            if (m_WorkerThread != null && m_WorkerThread.IsAlive) { m_WorkerThread.Abort(); m_WorkerThread.Join(); }
+            if (m_WorkerProgress != null && m_WorkerProgress.IsAlive) { m_WorkerProgress.Abort(); m_WorkerProgress.Join(); }
             // The stop events are reset before the threads start, so neither worker begins in the
             // stopped state. Search and progress threads share the same two events.
             end = 0;

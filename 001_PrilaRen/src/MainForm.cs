@@ -133,6 +133,10 @@ namespace PrilaRen
 
         private void startWorkerThread()
         {
+            // A search still running (a keyword typed on after its twelfth digit) is stopped with
+            // its progress thread first, so no earlier worker runs on beside the new ones.
+            if (m_WorkerThread != null && m_WorkerThread.IsAlive) { m_WorkerThread.Abort(); m_WorkerThread.Join(); }
+            if (m_WorkerProgress != null && m_WorkerProgress.IsAlive) { m_WorkerProgress.Abort(); m_WorkerProgress.Join(); }
             end = 0;
             // All three workers share these two events. Both are reset before the threads start,
             // so the new threads do not see a stop signal from an earlier run.
@@ -537,8 +541,9 @@ namespace PrilaRen
                 btnUpdate.Enabled = true;
                 // \d{12} matches any run of 12 digits anywhere in the text, so a 13-digit barcode
                 // matches too. A hand scanner that types digits starts the search as soon as the
-                // twelfth digit arrives. The search also needs both credentials filled and the
-                // webcam box unchecked.
+                // twelfth digit arrives; the thirteenth starts it again and startWorkerThread stops
+                // the first. The search also needs both credentials filled and the webcam box
+                // unchecked.
                 if (Regex.IsMatch(txtKeyword.Text, @"\d{12}") && txtPassword.Text != "" && txtUserName.Text != "" && !ckBoxUseWebCam.Checked)
                 {
                     PlaySound(@"sound\borderon.wav",0,1);

@@ -56,7 +56,7 @@ namespace PrilaRen {
 					  tracks =			track
 			*/
 				
-				addToDbUrl = htmlURLCD+user+"&psw="+psw+"&ASIN_music="+info.get_ASIN()+"&artist="+info.get_Artist()+"&title="+info.get_Title_full().Replace("&", "/amp/")+"&prodgroup=Music&label="+info.get_MusicLabel()+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+info.get_SmallImage().ToString()+"&tracks="+info.get_rawTrackAsString()+"&imageMedium="+info.get_MediumImage().ToString();
+				addToDbUrl = htmlURLCD+urlValue(user)+"&psw="+urlValue(psw)+"&ASIN_music="+urlValue(info.get_ASIN())+"&artist="+urlValue(info.get_Artist())+"&title="+urlValue(info.get_Title_full().Replace("&", "/amp/"))+"&prodgroup=Music&label="+urlValue(info.get_MusicLabel())+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+urlValue(info.get_SmallImage().ToString())+"&tracks="+urlValue(info.get_rawTrackAsString())+"&imageMedium="+urlValue(info.get_MediumImage().ToString());
 				medPic.Image = new Bitmap (new MemoryStream(new WebClient().DownloadData(info.get_MediumImage().ToString())));
 		  
 				medPic.Image.Save(coverFile(imageAdd));
@@ -87,7 +87,7 @@ namespace PrilaRen {
 				imageSmall =		image_small
 			*/
 			
-			addToDbUrl = htmlURLDVD+user+"&psw="+psw+"&ASIN_dvd="+info.get_ASIN()+"&title="+removeQuotes(info.get_Title_full().Replace("&", "/amp/"))+"&prodGroup=DVD&audianceRating="+info.get_MPAArating()+"&format="+info.get_RawFormat()+"&runtime="+info.get_Minutes()+"&studio="+info.get_Studio()+"&imageMedium="+info.get_MediumImage()+"&imageSmall="+info.get_SmallImage().ToString();
+			addToDbUrl = htmlURLDVD+urlValue(user)+"&psw="+urlValue(psw)+"&ASIN_dvd="+urlValue(info.get_ASIN())+"&title="+urlValue(removeQuotes(info.get_Title_full().Replace("&", "/amp/")))+"&prodGroup=DVD&audianceRating="+urlValue(info.get_MPAArating())+"&format="+urlValue(info.get_RawFormat())+"&runtime="+urlValue(info.get_Minutes())+"&studio="+urlValue(info.get_Studio())+"&imageMedium="+urlValue(info.get_MediumImage())+"&imageSmall="+urlValue(info.get_SmallImage().ToString());
 			medPic.Image = new Bitmap (new MemoryStream(new WebClient().DownloadData(info.get_MediumImage().ToString())));
 		  
 			medPic.Image.Save(coverFile(imageAdd));
@@ -118,7 +118,7 @@ namespace PrilaRen {
 				imageSmall =		image_small
 			*/
 			
-			addToDbUrl = htmlURLDVDWanted+user+"&psw="+psw+"&ASIN_dvd="+info.get_ASIN()+"&title="+removeQuotes(info.get_Title_full().Replace("&", "/amp/"))+"&prodGroup=DVD&audianceRating="+info.get_MPAArating()+"&format="+info.get_RawFormat()+"&runtime="+info.get_Minutes()+"&studio="+info.get_Studio()+"&imageMedium="+info.get_MediumImage()+"&imageSmall="+info.get_SmallImage().ToString();
+			addToDbUrl = htmlURLDVDWanted+urlValue(user)+"&psw="+urlValue(psw)+"&ASIN_dvd="+urlValue(info.get_ASIN())+"&title="+urlValue(removeQuotes(info.get_Title_full().Replace("&", "/amp/")))+"&prodGroup=DVD&audianceRating="+urlValue(info.get_MPAArating())+"&format="+urlValue(info.get_RawFormat())+"&runtime="+urlValue(info.get_Minutes())+"&studio="+urlValue(info.get_Studio())+"&imageMedium="+urlValue(info.get_MediumImage())+"&imageSmall="+urlValue(info.get_SmallImage().ToString());
 		}
 		
 		private void set_CD_Wanted_string() {
@@ -140,7 +140,7 @@ namespace PrilaRen {
 					  tracks =			track
 			*/
 				
-			addToDbUrl = htmlURLCDwanted+user+"&psw="+psw+"&ASIN_music="+info.get_ASIN()+"&artist="+info.get_Artist()+"&title="+info.get_Title_full().Replace("&", "/amp/")+"&prodgroup=Music&label="+info.get_MusicLabel()+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+info.get_SmallImage().ToString()+"&tracks="+info.get_rawTrackAsString()+"&imageMedium="+info.get_MediumImage().ToString();
+			addToDbUrl = htmlURLCDwanted+urlValue(user)+"&psw="+urlValue(psw)+"&ASIN_music="+urlValue(info.get_ASIN())+"&artist="+urlValue(info.get_Artist())+"&title="+urlValue(info.get_Title_full().Replace("&", "/amp/"))+"&prodgroup=Music&label="+urlValue(info.get_MusicLabel())+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+urlValue(info.get_SmallImage().ToString())+"&tracks="+urlValue(info.get_rawTrackAsString())+"&imageMedium="+urlValue(info.get_MediumImage().ToString());
 		}
 		
 		private static string coverFile(string path) {
@@ -150,6 +150,11 @@ namespace PrilaRen {
 				throw new ArgumentException("Invalid cover file name: "+path);
 			}
 			return path;
+		}
+		
+		// A value in the query string, encoded so that "&", "#" or a space stays in its own parameter.
+		private static string urlValue(string value) {
+			return WebUtility.UrlEncode(value);
 		}
 		
 		private static void addParam(OleDbCommand cmd, string value) {

@@ -61,7 +61,7 @@ namespace PrilaRen
         /// <summary>
         /// Reads the first index_card row of the unit and takes the name, storage type, capacity
         /// and description from it by column position (2, 5, 6, 7). If no row matches, Read returns
-        /// false, GetValue throws, the connection stays open and the fields keep their defaults.
+        /// false, GetValue throws, the error is shown and the fields keep their defaults.
         /// </summary>
         private void getStorageName()
         {
@@ -83,7 +83,7 @@ namespace PrilaRen
                 desc = r.GetValue(7).ToString();
                 dbConnect.Close();
             }
-            catch { }
+            catch (Exception e) { dbConnect.Close(); MessageBox.Show(e.Message); }
         }
         /// <summary>
         /// Counts occupied slots: each index_card row is one slot, and column 4 holds "none" for an
@@ -144,7 +144,7 @@ namespace PrilaRen
                 storageName = r.GetValue(0).ToString();
                 dbConnect.Close();
             }
-            catch { }
+            catch { dbConnect.Close(); }
         }
         private string getStorageLocation(string type)
         {
@@ -184,9 +184,9 @@ namespace PrilaRen
 
             try
             {
-                // Throws when called from display(bool) inside fillDiscInfo, because the
-                // connection is already open there. The empty catch then leaves titleList cleared
-                // and empty.
+                // From display(bool) inside fillDiscInfo titleList is null (that constructor sets
+                // none), so Clear above throws before this and display's catch drops it. Any error
+                // here is shown, and the rows read so far stay.
                 dbConnect.Open();
                 System.Data.OleDb.OleDbDataReader r = cmd.ExecuteReader();
                 
@@ -202,8 +202,8 @@ namespace PrilaRen
                             cmd2.Parameters.AddWithValue("@Asin", r.GetValue(3).ToString());
                             cmd2.Parameters.AddWithValue("@userID", user ?? "");
                             System.Data.OleDb.OleDbDataReader r2 = cmd2.ExecuteReader();
-                            // If the ASIN has no matching title row, GetValue throws and the rest
-                            // of the list is abandoned.
+                            // If the ASIN has no matching title row, GetValue throws, the rest of
+                            // the list is abandoned and the error is shown.
                             r2.Read();
 
                             titleList.Items.Add(new ListViewItem(new string[] { "DVD Disc", r2.GetValue(0).ToString(), r.GetValue(8).ToString() }));
@@ -229,7 +229,7 @@ namespace PrilaRen
                     }
                     dbConnect.Close();
             }
-            catch { }
+            catch (Exception e) { dbConnect.Close(); MessageBox.Show(e.Message); }
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace PrilaRen
                     System.Data.OleDb.OleDbDataReader r2 = cmd2.ExecuteReader();
                     r2.Read();
 
-                    m_form.lblTitle.Text = r.GetValue(3).ToString();
+                    m_form.lblTitle.Text = r.GetValue(3).ToString().Replace("/amp/","'");
                     m_form.lblArtistStudioLabel.Text = "Studio:";
                     m_form.lblArtistDirector.Text = r.GetValue(7).ToString();
                     string minutes = r.GetValue(6).ToString();
@@ -384,7 +384,7 @@ namespace PrilaRen
                     dbConnect.Close();
                 }
 
-                catch { }
+                catch (Exception e) { dbConnect.Close(); MessageBox.Show(e.Message); }
 
 
             }
@@ -463,7 +463,7 @@ namespace PrilaRen
                     dbConnect.Close();
                 }
 
-                catch (Exception e) { MessageBox.Show(e.Message+"\r\n"+e.Source); }
+                catch (Exception e) { dbConnect.Close(); MessageBox.Show(e.Message+"\r\n"+e.Source); }
 
 
             }
@@ -490,9 +490,9 @@ namespace PrilaRen
                     r2.Read();
                     m_form.lblTitle.Text = "Various Artists";
                     m_form.lblArtistStudioLabel.Text = "Number of Tracks:";
-                    // Column 3 is used both as the index_ident key above and as the value shown
-                    // here.
-                    m_form.lblArtistDirector.Text = r.GetValue(3).ToString();
+                    // Column 3, the disc name, is the index_ident key above; column 4 is the
+                    // number of files on the disc.
+                    m_form.lblArtistDirector.Text = r.GetValue(4).ToString();
                     m_form.lblLengthLabel.Text = "";
                     m_form.lblLength.Text = "";
                     m_form.lblFormatLabel.Text = "";
@@ -507,7 +507,7 @@ namespace PrilaRen
 
                 }
 
-                catch(Exception e) { MessageBox.Show(e.Message); }
+                catch(Exception e) { dbConnect.Close(); MessageBox.Show(e.Message); }
 
 
             }

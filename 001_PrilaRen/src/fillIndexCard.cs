@@ -370,17 +370,20 @@ namespace PrilaRen
 					myOleDBCommand2.Parameters.AddWithValue("?", user ?? "");
 					myOleDBCommand3.Parameters.AddWithValue("?", user ?? "");
 					dbConnect.Open();
+					// One reader at a time on the connection: each is closed before the next runs.
 					OleDbDataReader reader1 = myOleDBCommand1.ExecuteReader();
-					OleDbDataReader reader2 = myOleDBCommand2.ExecuteReader();
-					OleDbDataReader reader3 = myOleDBCommand3.ExecuteReader();
 					while (reader1.Read()) {
 						DragAndDropListViewChoose.Items.Add(new ListViewItem(new string[] {"DVD Disc", reader1.GetValue(0).ToString()}));
 						i++;
 					}
+					reader1.Close();
+					OleDbDataReader reader2 = myOleDBCommand2.ExecuteReader();
 					while (reader2.Read()) {
 						DragAndDropListViewChoose.Items.Add(new ListViewItem(new string[] {"Music CD", reader2.GetValue(0).ToString()}));
 						i++;
 					}
+					reader2.Close();
+					OleDbDataReader reader3 = myOleDBCommand3.ExecuteReader();
 					while (reader3.Read()) {
 						DragAndDropListViewChoose.Items.Add(new ListViewItem(new string[] {"MP3 Disc", reader3.GetValue(0).ToString()}));
 						i++;
@@ -390,6 +393,7 @@ namespace PrilaRen
 			}
 			catch {
 				// Any failure shows this generic message, and rows already read stay in the list.
+				dbConnect.Close();
 				MessageBox.Show("An Error has occured");
 			}
 		}
@@ -434,12 +438,12 @@ namespace PrilaRen
 			// are refreshed only then.
 			string [] temp = new string [DragAndDropListViewAdded.Items.Count];
 			for (int y = 0; y < DragAndDropListViewAdded.Items.Count; y++)
-				temp [y] = DragAndDropListViewAdded.Items[y].Text + "~" + DragAndDropListViewAdded.Items[y].SubItems[1].Text + "~" + Convert.ToString (y + 1);
+				temp [y] = DragAndDropListViewAdded.Items[y].Text + "\n" + DragAndDropListViewAdded.Items[y].SubItems[1].Text + "\n" + Convert.ToString (y + 1);
 			DragAndDropListViewAdded.Items.Clear ();
 			for (int y = 0; y < temp.Length; y++) {
-				// Rows are joined with "~" and split again, so rt[0] is the media, rt[1] the title
-				// and rt[2] the new position.
-				string [] rt = Regex.Split (temp[y], "~");
+				// Rows are joined with a line break, which no title holds, and split again, so rt[0]
+				// is the media, rt[1] the title (a "~" in it stays) and rt[2] the new position.
+				string [] rt = Regex.Split (temp[y], "\n");
 				DragAndDropListViewAdded.Items.Add(new ListViewItem(new string[] {rt[0].ToString() + "", rt [1].ToString () + "", rt[2].ToString () + ""}));
 			}
 		}

@@ -416,11 +416,12 @@ namespace PrilaRen
                   //display all the items 
                   shelf.Items.Add(showItems[i]);
               }
+              // A page back always has one after it.
+              m_form.btnViewNext.Enabled = true;
               //display the first page
               if ((firstItem - 20) == 0)
               {
                   m_form.btnViewPrev.Enabled = false;
-                  m_form.btnViewNext.Enabled = true;
               }
               firstItem = 0;//reset the first item index
               dbConnect.Close();
@@ -459,6 +460,7 @@ namespace PrilaRen
           catch
           {
               counter = 0;
+              dbConnect.Close();
               MessageBox.Show("An Error has occured when accessing Database");
           }
           return counter; // return count row number.
@@ -722,11 +724,12 @@ namespace PrilaRen
                   shelf.Items.Add(showItems[i]);
               }
 
+              // A page back always has one after it.
+              m_form.btnViewNext.Enabled = true;
               // A start index of 0 is the first page, so Prev is disabled.
               if ((firstItemCD-16) == 0)
               {
                   m_form.btnViewPrev.Enabled = false;
-                  m_form.btnViewNext.Enabled = true;
               }
               firstItemCD = 0;
               dbConnect.Close();
@@ -758,16 +761,17 @@ namespace PrilaRen
               OleDbDataReader countRecords = commandCD.ExecuteReader();
               countRecords.Read();
               counter = (Convert.ToInt32(countRecords.GetValue(0)));
-              //calculate total pages of CD view
-              total = (counter / 16);
+              //calculate total pages of CD view, 16 a page as totalPages counts them
+              total = (counter / (decimal)16);
               dbConnect.Close();
               
-              m_form.lblviewLibPagesTotal.Text  = Convert.ToString(Math.Ceiling(total)+1);
+              m_form.lblviewLibPagesTotal.Text  = Convert.ToString(Math.Ceiling(total));
           }
           catch
           {
 
               counter = 0;
+              dbConnect.Close();
               MessageBox.Show("An Error has occured when accessing Database");
           }
           return counter; // return count row number.
@@ -852,7 +856,7 @@ namespace PrilaRen
                         commandDVDName.Parameters.AddWithValue("@user", user ?? "");
                         // The title lookup runs while the card reader is still open on the same
                         // connection. With no matching title, GetValue throws and the catch ends
-                        // the list.
+                        // the list with a message.
                         OleDbDataReader dataReaderDVDname = commandDVDName.ExecuteReader();
                         dataReaderDVDname.Read();
                         shelf.Items.Add(new ListViewItem(new[] { Num.ToString(), dataReaderDVDname.GetValue(0).ToString() }));
@@ -877,6 +881,8 @@ namespace PrilaRen
             }
             catch
             {
+                dbConnect.Close();
+                MessageBox.Show("An error has occured");
             }
       }
 

@@ -19,8 +19,8 @@ namespace PrilaRen
 
         private OleDbConnection dbConnect = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=data\\storage.mdb;Jet OLEDB:Database Password=<database-password>");
         /// <summary>
-        /// True between mouse down and mouse up on the existing list. The finish handler treats it
-        /// as a sign of edits.
+        /// True between mouse down and mouse up on the existing list. The finish handler treats it,
+        /// or a row count other than the loaded initialCount, as a sign of edits.
         /// </summary>
         private bool mouseAct = false;
         private int slots = 0;
@@ -115,6 +115,7 @@ namespace PrilaRen
                 // Counts placeholders too, so a list full of placeholders leaves no room until
                 // some are trashed.
                 leftRoom = DragAndDropListViewExist.Items.Count;
+                initialCount = leftRoom;
             }
             catch
             {
@@ -205,7 +206,7 @@ namespace PrilaRen
                 case "-":
                     // Placeholders are removed by slot number, read from the third column of the
                     // dropped row.
-                    string sql = "DELETE FROM index_card WHERE index_name='" + sqlText(indexListName) + "' AND media_type='none' AND pos=" + Convert.ToInt32(indexGarbage.Items[0].SubItems[2].Text);
+                    string sql = "DELETE FROM index_card WHERE index_name='" + sqlText(indexListName) + "' AND userID='" + sqlText(user) + "' AND media_type='none' AND pos=" + Convert.ToInt32(indexGarbage.Items[0].SubItems[2].Text);
                     dbConnect.Open();
                     OleDbCommand OleDbStatement = new OleDbCommand(sql, dbConnect);
                     OleDbStatement.ExecuteNonQuery();
@@ -380,13 +381,14 @@ namespace PrilaRen
         {
             string query;
             OleDbCommand dbCommand;
-            query = "UPDATE index_card SET pos='" + x.ToString() + "' WHERE index_ident='" + sqlText(name) + "' AND userID='"+sqlText(user)+"'";
+            // Empty slots of every list share their names, so the list's name picks this one's.
+            query = "UPDATE index_card SET pos='" + x.ToString() + "' WHERE index_ident='" + sqlText(name) + "' AND index_name='" + sqlText(indexListName) + "' AND userID='"+sqlText(user)+"'";
             dbCommand = new OleDbCommand(query, dbConnect);
 
             try
             {
                 dbConnect.Open(); dbCommand.ExecuteNonQuery();
-                string updateEm = "SELECT * FROM index_card WHERE index_ident='" + sqlText(name) + "' AND userID='"+sqlText(user)+"'";
+                string updateEm = "SELECT * FROM index_card WHERE index_ident='" + sqlText(name) + "' AND index_name='" + sqlText(indexListName) + "' AND userID='"+sqlText(user)+"'";
                 // For "<empty> slot# 3" this gives "<empty> slot" and " 3", with the leading
                 // space. The ninth column of the row is compared with that text. A name without
                 // '#' throws here and falls to the catch.
@@ -399,7 +401,7 @@ namespace PrilaRen
                     // Renames the placeholder to match its new slot, e.g. "<empty> slot# 3" moved
                     // to slot 5 becomes "<empty> slot# 5".
                     string identify = tipoff[0].ToString()+ "# " + x.ToString();
-                    string change = "UPDATE index_card SET index_ident='" + sqlText(identify) + "' WHERE index_ident='" + sqlText(name) + "' AND userID='"+sqlText(user)+"'";
+                    string change = "UPDATE index_card SET index_ident='" + sqlText(identify) + "' WHERE index_ident='" + sqlText(name) + "' AND index_name='" + sqlText(indexListName) + "' AND userID='"+sqlText(user)+"'";
                     OleDbCommand dbLast = new OleDbCommand(change, dbConnect);
                     dbLast.ExecuteNonQuery();
                 }
@@ -429,6 +431,7 @@ namespace PrilaRen
         {
             // Runs on mouse down in the choose-from list, before a drag starts, so a full list
             // refuses the drop. With 10 slots and 10 rows, AllowDrop is turned off.
+            leftRoom = DragAndDropListViewExist.Items.Count;
             if (leftRoom>=slots)
             {
                 MessageBox.Show("You have used up all avaiblible slots.");
@@ -443,9 +446,9 @@ namespace PrilaRen
         private void btnFrmEditFinish_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            // Saving runs only when mouseAct is set or rows fell below initialCount. Otherwise
-            // only the main form's index view is cleared.
-            if (mouseAct != false || initialCount > DragAndDropListViewExist.Items.Count)
+            // Saving runs only when mouseAct is set or the row count differs from initialCount
+            // (rows trashed or added). Otherwise only the main form's index view is cleared.
+            if (mouseAct != false || initialCount != DragAndDropListViewExist.Items.Count)
             {
                 int count = DragAndDropListViewExist.Items.Count;
                 // blank_spots drops by one for each gap filled below and only decides whether the
@@ -456,8 +459,9 @@ namespace PrilaRen
                     for (int i = 0; i < count; i++)
                     {
                         // Positions are compared as text, so the pos column must hold the bare
-                        // slot number, e.g. "2", not "02".
-                        if (Convert.ToString(i + 1) != DragAndDropListViewExist.Items[i].SubItems[2].Text)
+                        // slot number, e.g. "2", not "02". A title added from the choose-from list
+                        // has no position column and takes its row's place.
+                        if (DragAndDropListViewExist.Items[i].SubItems.Count > 2 && Convert.ToString(i + 1) != DragAndDropListViewExist.Items[i].SubItems[2].Text)
                         {
                             // Inserting shifts later rows down. With stored positions 1 and 3,
                             // index 1 gets a "<empty> slot# 2" placeholder, and the old slot 3 row
@@ -492,9 +496,9 @@ namespace PrilaRen
                 }
                 if (blank_spots > 0)
                 {
-                    // Appends placeholders for slots count+1 through slots, e.g. count 5 and 8
-                    // slots gives slots 6, 7 and 8.
-                    for (int i = count; i < slots; i++)
+                    // Appends placeholders after the last row, gaps filled above included, e.g. 5
+                    // rows and 8 slots gives slots 6, 7 and 8.
+                    for (int i = DragAndDropListViewExist.Items.Count; i < slots; i++)
                     {
                         dbConnect.Open();
                         string str = "INSERT INTO index_card(userID,index_name,index_ident,media_type,storage_type,open_spots,description,pos)" +

@@ -18,14 +18,14 @@ namespace PrilaRen
             string updateProblem = "A problem occured while updating the database.\r\nPlease try again.";
             
             //delete all EOL from phpResponse
-            phpResponse = Regex.Replace(phpResponse, @"\r\n", "");
+            phpResponse = Regex.Replace(phpResponse, @"[\r\n]", "");
 
-            // Line breaks are stripped first so that a reply such as "ERROR:3\r\n" still matches
-            // its case exactly.
+            // Line breaks ("\r\n" or a lone "\n") are stripped first so that a reply such as
+            // "ERROR:3\r\n" still matches its case exactly.
             if (phpResponse.Contains("ERROR"))
             {
-                // Only exact codes match. A reply that contains ERROR but matches no case leaves
-                // the previous message in place, or "" on the first call.
+                // A reply that contains ERROR but matches no listed code gets the generic retry
+                // message.
                 switch (phpResponse)
                 {
                     case "ERROR:1":
@@ -67,6 +67,10 @@ namespace PrilaRen
                     case "ERROR:8":
                         phpErrorMessages = updateProblem;
                         phpErrorResponse = phpErrorMessages;
+                        break;
+
+                    default:
+                        phpErrorResponse = updateProblem;
                         break;
                 }
             }

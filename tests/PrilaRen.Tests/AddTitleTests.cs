@@ -55,7 +55,7 @@ namespace PrilaRen.Tests
                 Assert.True(File.Exists("data/covers/B0DVD00005.jpg"));
                 Assert.Contains("You allready have The Third Man in your local library", dialogs.Texts);
                 Assert.Contains(dialogs.Texts, t => t.StartsWith("Title is allready in your library"));
-                Assert.Contains("B0DVD00005~The Third Man", Online("fromAPPupdate.php"));
+                Assert.Contains("B0DVD00005~The Third Man~DVD~NR (Not Rated)~Full Screen-Black & White~104", Online("fromAPPupdate.php"));
 
                 list.Items[7].Selected = true;
                 f.Handle("btnDVDaddToWanted_Click");

@@ -42,7 +42,7 @@ namespace PrilaRen.Tests
             for (int i = 1; i <= 18; i++) { Db.Cd("collector", "VC" + i.ToString("00"), "Album " + i.ToString("00")); Cover("VC" + i.ToString("00")); }
             Db.Scalar("INSERT INTO mp3Disc(userID,volumename,disc_name,nb_files,assigned) VALUES('collector','VOL','Mix Tape',1,0)");
             Db.Scalar("INSERT INTO mp3FileList(userID,disc_id,filename,disc_name) VALUES('collector',(SELECT MAX(id) FROM mp3Disc),'track one.mp3','Mix Tape')");
-            Db.Scalar("INSERT INTO index_card(userID,index_name,index_ident,media_type,pos) VALUES('collector','Wallet','VC01','Music CD',1)");
+            Db.Scalar("INSERT INTO index_card(userID,index_name,index_ident,media_type,pos) VALUES('collector','Wallet','VC01','Music CD',1),('collector','Wallet','VC99','Music CD',2)");
             using (var dialogs = new Dialogs())
             using (var f = Open("collector"))
             {
@@ -68,6 +68,8 @@ namespace PrilaRen.Tests
                 Assert.Equal("track one", shelf.Items[0].SubItems[1].Text);
                 Select(f, Node(f, "collectionIndexChild").Nodes[0]);
                 Assert.Equal("Album 01", shelf.Items[0].SubItems[1].Text);
+                // the list's second slot names a CD no longer in the library
+                Assert.Contains("An error has occured", dialogs.Texts);
 
                 Select(f, Node(f, "collectionDVDChild"));
                 shelf.Items[0].Selected = true;
@@ -76,6 +78,39 @@ namespace PrilaRen.Tests
                 Assert.Equal("21", f.Get<Label>("lblDVDcount").Text);
                 Assert.DoesNotContain(Node(f, "collectionDVDChild").Nodes.Cast<TreeNode>(), n => n.Text == "Film 01");
                 Assert.Equal("1:21:False:False", Page(f, shelf));
+            }
+        }
+
+        [Fact]
+        public void ShelfPagesBackFromTheLastOfThreePagesAndCountsCdPagesOf16()
+        {
+            for (int i = 1; i <= 45; i++) { Db.Dvd("pager", "PD" + i.ToString("00"), "Film " + i.ToString("00")); Cover("PD" + i.ToString("00")); }
+            for (int i = 1; i <= 34; i++) Cover("PC" + i.ToString("00"));
+            for (int i = 1; i <= 32; i++) Db.Cd("pager", "PC" + i.ToString("00"), "Album " + i.ToString("00"));
+            using (var dialogs = new Dialogs())
+            using (var f = Open("pager"))
+            {
+                var shelf = f.Get<ListView>("listStorage");
+                var total = f.Get<Label>("lblviewLibPagesTotal");
+                Select(f, Node(f, "collectionDVDChild"));
+                f.Handle("btnViewNext_Click");
+                f.Handle("btnViewNext_Click");
+                Assert.Equal("3:5:True:False", Page(f, shelf));
+                f.Handle("btnViewPrev_Click");
+                Assert.Equal("2:21:True:True", Page(f, shelf));
+
+                Select(f, Node(f, "collectionCdChild"));
+                f.Handle("btnViewNext_Click");
+                Assert.Equal("2", total.Text);
+                Db.Cd("pager", "PC33", "Album 33");
+                Db.Cd("pager", "PC34", "Album 34");
+                Select(f, Node(f, "collectionDVDChild"));
+                Select(f, Node(f, "collectionCdChild"));
+                f.Handle("btnViewNext_Click");
+                f.Handle("btnViewNext_Click");
+                Assert.Equal("3", total.Text);
+                f.Handle("btnViewPrev_Click");
+                Assert.Equal("2:17:True:True", Page(f, shelf));
             }
         }
 

@@ -126,10 +126,10 @@ namespace ZaltaNo
             }
             
             string strMediumImage = "";
-            // Small and medium images assume the first and second URL elements. With exactly one
-            // URL, Item(1) is null and this throws.
+            // Small and medium images are the first and second URL elements. With one URL only,
+            // there is no medium image.
             nodelist = element.GetElementsByTagName("URL");
-            if(nodelist.Count != 0)
+            if(nodelist.Count > 1)
             {
                 xml = nodelist.Item(1) as XmlElement;
                 strMediumImage = xml.InnerText;
