@@ -808,6 +808,7 @@ namespace PrilaRen
 			string strFormat = "";
 			string strFormatString = "";
 			string strResponse = "";
+			HttpWebResponse myHttpWebResponse1 = null;
 			try
 			{
 				//==========================================================
@@ -844,7 +845,7 @@ namespace PrilaRen
 				// Creates an HttpWebRequest for the specified URL. 
 				HttpWebRequest myHttpWebRequest1 = (HttpWebRequest) WebRequest.Create(strFormatString);
 				// Sends the HttpWebRequest and waits for a response.
-				HttpWebResponse myHttpWebResponse1 = (HttpWebResponse) myHttpWebRequest1.GetResponse();
+				myHttpWebResponse1 = (HttpWebResponse) myHttpWebRequest1.GetResponse();
 				Stream myStream1;
 				StreamReader sr1;
 				myStream1 = myHttpWebResponse1.GetResponseStream();
@@ -875,7 +876,8 @@ namespace PrilaRen
 			{
 
 				// Any failure, including an HTTP error status thrown by GetResponse, shows a
-				// generic notice and then the exception text.
+				// generic notice and then the exception text; a reply already had is closed.
+				if (myHttpWebResponse1 != null) myHttpWebResponse1.Close();
 				MessageBox.Show("An error has occured while trying to contact the Server\r\n"
 					+ "Possible reasons: Internet Connection", 
 					"Cannot contact Server", 
@@ -892,6 +894,7 @@ namespace PrilaRen
 			string strFormat = "";
 			string strFormatString = "";
 			string strResponse = "";
+			HttpWebResponse myHttpWebResponse1 = null;
 			try
 			{
 				//==========================================================
@@ -923,7 +926,7 @@ namespace PrilaRen
 				}
 				HttpWebRequest myHttpWebRequest1 = (HttpWebRequest) WebRequest.Create(strFormatString);
 				// Sends the HttpWebRequest and waits for a response.
-				HttpWebResponse myHttpWebResponse1 = (HttpWebResponse) myHttpWebRequest1.GetResponse();
+				myHttpWebResponse1 = (HttpWebResponse) myHttpWebRequest1.GetResponse();
 				Stream myStream1;
 				StreamReader sr1;
 				myStream1 = myHttpWebResponse1.GetResponseStream();
@@ -953,6 +956,7 @@ namespace PrilaRen
 			catch 
 			{
 				// Same request as the library send, but errors here show only the generic notice.
+				if (myHttpWebResponse1 != null) myHttpWebResponse1.Close();
 				MessageBox.Show("An error has occured while trying to contact the Server\r\n"
 					+ "Possible reasons: Internet Connection", 
 					"Cannot contact Server", 
@@ -1309,9 +1313,9 @@ namespace PrilaRen
 		{
 			// deactivate the delete button
 			this.deleteTitle.Enabled = false;
-            // Any exception in the checks below, such as a null Parent or a missing child node,
-            // exits the whole block. The reference-card lookup and the delete-button check below
-            // then never run for that selection.
+            // A top-level node has no Parent, so the Parent check passes it by. Any other
+            // exception in the checks below, such as a missing child node, is shown and ends the
+            // block.
             try 
 			{
 				//------------------------------------
@@ -1345,7 +1349,7 @@ namespace PrilaRen
 
 				//-----------------------------------
                 // Reference Cards
-				if (treeViewIndex.SelectedNode.Parent.Name.ToString() == "collectionMP3Child")
+				if (treeViewIndex.SelectedNode.Parent != null && treeViewIndex.SelectedNode.Parent.Name.ToString() == "collectionMP3Child")
 				{
 					fillStorageList fillList;
 					fillList = new fillStorageList(
@@ -1419,8 +1423,9 @@ namespace PrilaRen
 			//-------------------------------------------------------
 			//-------------------------------------------------------
 			}	// end of try block
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}	// end of catch block
 		}	// end of tree view after select method
 

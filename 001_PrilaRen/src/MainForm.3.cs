@@ -168,6 +168,7 @@ namespace PrilaRen
             // non-null.
             if (customerId != null && mp3InfoRetVal != null)
             {
+                FTPClient.FTPConnection ftpConnection = null;
                 try
                 {
                     // An empty random name means there is no CSV to send.
@@ -179,7 +180,7 @@ namespace PrilaRen
                         string fileLocAndName = "data//" + txtUserName.Text + "_" + mp3.getRandomFileName() + ".csv";
 
                         // send the file to the ftp
-                        FTPClient.FTPConnection ftpConnection = new FTPClient.FTPConnection();
+                        ftpConnection = new FTPClient.FTPConnection();
                         System.IO.FileInfo fileInfo = new System.IO.FileInfo(fileLocAndName);
 
                         ftpConnection.Open("ftp.mediashelf.example", "FTP_USER_PLACEHOLDER", "FTP_PASSWORD_PLACEHOLDER");
@@ -189,12 +190,15 @@ namespace PrilaRen
                         ftpConnection.Close();
 
                         // The local CSV is deleted only after the upload and close succeed. Any
-                        // exception above goes to the catch and leaves the file in place.
+                        // exception above goes to the catch, which closes the connection, tells the
+                        // user and leaves the file in place.
                         fileInfo.Delete();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    if (ftpConnection != null) ftpConnection.Close();
+                    MessageBox.Show("The MP3 list could not be sent.\r\n" + ex.Message, "Could not contact Server", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -417,9 +421,10 @@ namespace PrilaRen
                         gui.Run();
                         outputValuel = gui.retreiveCustomerID();
 
-                        // Any reply containing "ERROR:1" is a failed login. Everything else counts
+                        // Any reply containing "ERROR" is a failed login: "ERROR:1" a wrong user or
+                        // password, "ERROR:2" no answer to check them with. Everything else counts
                         // as connected.
-                        if (outputValuel.Contains("ERROR:1") == false)
+                        if (outputValuel.Contains("ERROR") == false)
                         {
                             // Show a message to notify the user that
                             MessageBox.Show("The bigger the library, the longer it takes for Media Manager\n" +
@@ -454,15 +459,17 @@ namespace PrilaRen
                             simpleTabPage5.TabVisible = false;
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                         return;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // Any exception during login returns silently. The button keeps "Log On" and
-                    // the tabs keep their previous visibility.
+                    // Any exception during login is shown. The button keeps "Log On" and the tabs
+                    // keep their previous visibility.
+                    MessageBox.Show(ex.Message);
                     return;
                 }
             }

@@ -651,6 +651,7 @@ namespace PrilaRen
             string format = "";
             string myRequest = "";
             string page = "";
+            HttpWebResponse response = null;
             try
             {
                 ZaltaNo.RSSItem selectedItem = getSelectedItem();
@@ -675,7 +676,7 @@ namespace PrilaRen
                     myRequest = connectS.CDUrl;
                 }
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(myRequest);
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                response = (HttpWebResponse)request.GetResponse();
 
                 Stream receiveStream = response.GetResponseStream();
 
@@ -704,7 +705,8 @@ namespace PrilaRen
             catch (System.Exception ex)
             {
                 // Any failure, from building the request to reading the reply, shows this message
-                // and then the exception text.
+                // and then the exception text; a reply already had is closed.
+                if (response != null) response.Close();
                 MessageBox.Show("An error has occured while trying to contact the Server\r\nPossible reasons: Internet Connection", "Cannot contact Server", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 MessageBox.Show(ex.Message);
             }
@@ -716,6 +718,7 @@ namespace PrilaRen
             string format = "";
             string myRequest = "";
             string page = "";
+            HttpWebResponse response = null;
             try
             {
                 ZaltaNo.RSSItem selectedItem = getSelectedItem();
@@ -736,7 +739,7 @@ namespace PrilaRen
                     myRequest = connectS.CD_Wanted_URL;
                 }
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(myRequest);
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                response = (HttpWebResponse)request.GetResponse();
 
                 Stream receiveStream = response.GetResponseStream();
 
@@ -762,7 +765,8 @@ namespace PrilaRen
             {
 
                 // Unlike sendSelectedToOnlineDB, only this generic message is shown here. The
-                // exception text is not displayed.
+                // exception text is not displayed. A reply already had is closed.
+                if (response != null) response.Close();
                 MessageBox.Show("An error has occured while trying to contact the Server\r\nPossible reasons: Internet Connection", "Cannot contact Server", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
             }
@@ -1053,8 +1057,7 @@ namespace PrilaRen
             try
             {
                 // The checks are separate ifs, so one node can match several of them. A top-level
-                // node has no Parent, so the Parent check throws, and the empty catch then skips
-                // every check after it.
+                // node has no Parent, so the Parent check passes it by; any error is shown.
                 if (treeViewIndex.SelectedNode.Name.ToString() == "collectionDVDChild")
                 {
                     fillStorageList displayStorageList = new fillStorageList(this, coverList, imageList2, treeViewIndex.SelectedNode.Name.ToString(), listStorage, txtUserName.Text);
@@ -1065,7 +1068,7 @@ namespace PrilaRen
                     fillStorageList displayStorageList = new fillStorageList(this, coverList, imageList2, treeViewIndex.SelectedNode.Name.ToString(), listStorage, txtUserName.Text);
                     displayStorageList.fillStorageListMP3();
                 }
-                if (treeViewIndex.SelectedNode.Parent.Name.ToString() == "collectionMP3Child")
+                if (treeViewIndex.SelectedNode.Parent != null && treeViewIndex.SelectedNode.Parent.Name.ToString() == "collectionMP3Child")
                 {
                     fillStorageList displayStorageList = new fillStorageList(this, coverList, imageList2, treeViewIndex.SelectedNode.Name.ToString(), listStorage, txtUserName.Text);
                     displayStorageList.fillStorageListMP3more();
@@ -1100,8 +1103,9 @@ namespace PrilaRen
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -138,7 +138,7 @@ namespace PrilaRen.configDrv
             string info = "";
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(WebUrl + "fromAppID.php?usr=" + username + "&psw=" + password);
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(WebUrl + "fromAppID.php?usr=" + WebUtility.UrlEncode(username) + "&psw=" + WebUtility.UrlEncode(password));
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 using (StreamReader read = new StreamReader(response.GetResponseStream()))
                     info = read.ReadToEnd();

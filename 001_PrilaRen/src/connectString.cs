@@ -57,7 +57,7 @@ namespace PrilaRen {
 			*/
 				
 				addToDbUrl = htmlURLCD+urlValue(user)+"&psw="+urlValue(psw)+"&ASIN_music="+urlValue(info.get_ASIN())+"&artist="+urlValue(info.get_Artist())+"&title="+urlValue(info.get_Title_full().Replace("&", "/amp/"))+"&prodgroup=Music&label="+urlValue(info.get_MusicLabel())+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+urlValue(info.get_SmallImage().ToString())+"&tracks="+urlValue(info.get_rawTrackAsString())+"&imageMedium="+urlValue(info.get_MediumImage().ToString());
-				medPic.Image = new Bitmap (new MemoryStream(new WebClient().DownloadData(info.get_MediumImage().ToString())));
+				coverImage(info.get_MediumImage().ToString());
 		  
 				medPic.Image.Save(coverFile(imageAdd));
 				save_CD_to_db();
@@ -88,7 +88,7 @@ namespace PrilaRen {
 			*/
 			
 			addToDbUrl = htmlURLDVD+urlValue(user)+"&psw="+urlValue(psw)+"&ASIN_dvd="+urlValue(info.get_ASIN())+"&title="+urlValue(removeQuotes(info.get_Title_full().Replace("&", "/amp/")))+"&prodGroup=DVD&audianceRating="+urlValue(info.get_MPAArating())+"&format="+urlValue(info.get_RawFormat())+"&runtime="+urlValue(info.get_Minutes())+"&studio="+urlValue(info.get_Studio())+"&imageMedium="+urlValue(info.get_MediumImage())+"&imageSmall="+urlValue(info.get_SmallImage().ToString());
-			medPic.Image = new Bitmap (new MemoryStream(new WebClient().DownloadData(info.get_MediumImage().ToString())));
+			coverImage(info.get_MediumImage().ToString());
 		  
 			medPic.Image.Save(coverFile(imageAdd));
 			save_DVD_to_db();
@@ -141,6 +141,15 @@ namespace PrilaRen {
 			*/
 				
 			addToDbUrl = htmlURLCDwanted+urlValue(user)+"&psw="+urlValue(psw)+"&ASIN_music="+urlValue(info.get_ASIN())+"&artist="+urlValue(info.get_Artist())+"&title="+urlValue(info.get_Title_full().Replace("&", "/amp/"))+"&prodgroup=Music&label="+urlValue(info.get_MusicLabel())+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+urlValue(info.get_SmallImage().ToString())+"&tracks="+urlValue(info.get_rawTrackAsString())+"&imageMedium="+urlValue(info.get_MediumImage().ToString());
+		}
+		
+		// Shows the cover from its address in medPic, freeing the client and the picture shown before.
+		private void coverImage(string address) {
+			Image previous = medPic.Image;
+			using (WebClient client = new WebClient()) {
+				medPic.Image = new Bitmap (new MemoryStream(client.DownloadData(address)));
+			}
+			if(previous != null) { previous.Dispose(); }
 		}
 		
 		private static string coverFile(string path) {
@@ -198,8 +207,9 @@ namespace PrilaRen {
 				
 					MessageBox.Show("You allready have this title in your local library");
 				}
-			} catch {
+			} catch (Exception e) {
 				dbConnect.Close();
+				MessageBox.Show("The title could not be saved in your local library.\r\n"+e.Message);
 			}
 		}
 		
@@ -241,8 +251,9 @@ namespace PrilaRen {
 				
 					MessageBox.Show("You allready have "+info.get_Title_full()+" in your local library");
 				}
-			} catch {
+			} catch (Exception e) {
 				dbConnect.Close();
+				MessageBox.Show("The title could not be saved in your local library.\r\n"+e.Message);
 			}
 		}
 		

@@ -32,7 +32,7 @@ namespace PrilaRen {
 		
 		private void deleteDVDremote(string asin) {
 			string results = "";
-			string SendUrl = htmlURLDVD+"?usr="+user+"&psw="+password+"&ASIN_dvd="+asin;
+			string SendUrl = htmlURLDVD+"?usr="+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(password)+"&ASIN_dvd="+WebUtility.UrlEncode(asin);
 			
 			try {
 				HttpWebRequest objRequest = (HttpWebRequest)WebRequest.Create(SendUrl);
@@ -66,7 +66,7 @@ namespace PrilaRen {
 		
 		private void deleteCDremote(string asin) {
 			string results = "";
-			string SendUrl = htmlURLCD+"?usr="+user+"&psw="+password+"&ASIN_music="+asin;
+			string SendUrl = htmlURLCD+"?usr="+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(password)+"&ASIN_music="+WebUtility.UrlEncode(asin);
 			
 			try {
 				HttpWebRequest objRequest = (HttpWebRequest)WebRequest.Create(SendUrl);

@@ -53,6 +53,7 @@ namespace PrilaRen
             }
             catch
             {
+                dbConnect.Close();
                 MessageBox.Show("An Error has occured");
             }
         }

@@ -82,7 +82,7 @@ namespace PrilaRen
                         pageAddress = dbReader.GetValue(3).ToString().Replace("/amp/", "'");
 
                         // The flag is stored as text. Convert.ToBoolean accepts "True" or "False"
-                        // and throws FormatException on anything else.
+                        // and throws FormatException on anything else, which Run shows.
                         if (Convert.ToBoolean(dbReader.GetValue(10).ToString()) == true)
                         {
                             // If the lookup fails, the message is shown and this row is left out
@@ -144,8 +144,8 @@ namespace PrilaRen
 
                         if (Convert.ToBoolean(dbReader.GetValue(9).ToString()) == true)
                         {
-                            // There is no try here, so a failed lookup leaves the CD section and
-                            // propagates out of Run.
+                            // There is no try here, so a failed lookup leaves the CD section for
+                            // the catch in Run.
                             string selectStatement2 = "SELECT pos FROM index_card WHERE index_ident=? AND userID=?";
                             OleDbCommand dbCommand2 = new OleDbCommand(selectStatement2, dbConnect);
                             dbCommand2.Parameters.AddWithValue("?", dbReader.GetValue(2).ToString());
@@ -171,9 +171,20 @@ namespace PrilaRen
             
         }
 
+        /// <summary>
+        /// A lookup or flag that fails in either section is shown, and the connection closed.
+        /// </summary>
         public void Run()
         {
-            searchThruIndex();
+            try
+            {
+                searchThruIndex();
+            }
+            catch (Exception ex)
+            {
+                dbConnect.Close();
+                MessageBox.Show(ex.Message);
+            }
         }
     }
 }

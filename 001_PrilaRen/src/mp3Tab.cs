@@ -235,27 +235,35 @@ namespace PrilaRen
 
         #region get Index Card Info
         /// <summary>
-        /// Has no handler of its own, so any exception here reaches the caller.
+        /// A disc name with no row, or a failed query, shows the error and closes the connection.
         /// </summary>
         public void getIndexCardName()
         {
             string strCmd = @"SELECT * FROM mp3Disc WHERE disc_name=? AND userID=?";
-            dbConnect.Open();
-            OleDbCommand cmd = new OleDbCommand(strCmd, dbConnect);
-            cmd.Parameters.AddWithValue("@disc_name", this.indexCard ?? "");
-            cmd.Parameters.AddWithValue("@userID", this.username ?? "");
-            OleDbDataReader reader = cmd.ExecuteReader();
-            reader.Read();
+            try
+            {
+                dbConnect.Open();
+                OleDbCommand cmd = new OleDbCommand(strCmd, dbConnect);
+                cmd.Parameters.AddWithValue("@disc_name", this.indexCard ?? "");
+                cmd.Parameters.AddWithValue("@userID", this.username ?? "");
+                OleDbDataReader reader = cmd.ExecuteReader();
+                reader.Read();
 
-            this.m_form.lblVolumeNameIndexCard.Text = reader.GetValue(2).ToString();
-            this.m_form.lblNumMP3onDisc.Text = reader.GetValue(4).ToString();
-            this.m_form.lblIndexCardName.Text = reader.GetValue(3).ToString();
+                this.m_form.lblVolumeNameIndexCard.Text = reader.GetValue(2).ToString();
+                this.m_form.lblNumMP3onDisc.Text = reader.GetValue(4).ToString();
+                this.m_form.lblIndexCardName.Text = reader.GetValue(3).ToString();
 
-            // Runs while the connection is still open; this overload closes it, and the Close
-            // below then acts on a closed connection.
-            this.getStorageInfo(this.indexCard);
+                // Runs while the connection is still open; this overload closes it, and the Close
+                // below then acts on a closed connection.
+                this.getStorageInfo(this.indexCard);
 
-            dbConnect.Close();
+                dbConnect.Close();
+            }
+            catch (Exception exp)
+            {
+                MessageBox.Show(exp.Message);
+                dbConnect.Close();
+            }
         }
         #endregion
 

@@ -55,6 +55,7 @@ namespace PrilaRen
 			// the catch shows the message before anything is inserted.
 			readIndex.Read();
 			type=Convert.ToInt32(readIndex.GetValue(0));  //storage type has beeen retrieved.
+			readIndex.Close();
 
 			for(int i=0;i<index_list_view.Items.Count;i++)
 			{
@@ -64,7 +65,7 @@ namespace PrilaRen
 				qryId.Parameters.AddWithValue("title",find_it);
 				qryId.Parameters.AddWithValue("userID",user);
 				// All three readers stay open on one connection at once, and the inserts and
-				// updates below run while they are still open.
+				// updates below run while they are still open; they are closed before the next row.
 				OleDbDataReader readId=qryId.ExecuteReader();
 
 				string get_id2="SELECT Asin FROM CD_discs WHERE title=? AND userID=?";
@@ -146,6 +147,9 @@ namespace PrilaRen
 						qryUpdate.ExecuteNonQuery();
 					}
 				}
+				readId.Close();
+				readId2.Close();
+				readId3.Close();
 			}//each item selected
 			if(index_list_view.Items.Count<slots)//we still have room.  Fill those up
 			{//creates empty index slots.

@@ -51,7 +51,7 @@ namespace PrilaRen
                 dbConnect.Close();
 
             }
-            catch { }
+            catch (Exception e) { dbConnect.Close(); MessageBox.Show(e.Message); }
         }
 
         private void set_dataType_combo_box()
@@ -72,7 +72,7 @@ namespace PrilaRen
                 dbConnect.Close();
 
             }
-            catch { }
+            catch (Exception e) { dbConnect.Close(); MessageBox.Show(e.Message); }
         }
 
         public void Run()

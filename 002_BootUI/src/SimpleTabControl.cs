@@ -135,6 +135,7 @@ namespace Boot.UI
 				// px band starting 1 px inside the border.
 				Rectangle r=new Rectangle(1,1,this.Width-2,UpperSpace+this.TabHeight);
 				g.FillRectangle(b,r);
+				b.Dispose();
 			}
 			if( this.DrawMode==TabDrawMode.Normal)
 			{
@@ -272,8 +273,8 @@ namespace Boot.UI
 					g.DrawLine(p1,thePoints[2],thePoints[3]);
 					g.DrawLine(p1,thePoints[3],thePoints[4]);
 					if( this._TabsLayout ==TabsLayout.Top)
-						g.DrawLine(new Pen(SelectedTabColor),thePoints[4],thePoints[0]);
-					else g.DrawLine(new Pen(DrawMode==TabDrawMode.Normal?SelectedTabColor:TabGradientColor),thePoints[4],thePoints[0]);
+						using(Pen p2=new Pen(SelectedTabColor)) g.DrawLine(p2,thePoints[4],thePoints[0]);
+					else using(Pen p2=new Pen(DrawMode==TabDrawMode.Normal?SelectedTabColor:TabGradientColor)) g.DrawLine(p2,thePoints[4],thePoints[0]);
 				}
 				p1.Dispose();
 				if( ImageList!=null && item.ImageIndex>-1 && ImageList.Images.Count>item.ImageIndex)
@@ -295,10 +296,13 @@ namespace Boot.UI
 				if( item.ImageIndex!=-1)
 					tmp+=20;
 				Rectangle rectText=new Rectangle(item.TabRectangle.X+tmp,item.TabRectangle.Y,item.TabRectangle.Width-20-tmp,item.TabRectangle.Height);
-				if( item ==SelectedItem)
-					g.DrawString(item.Text,selectedFont,new SolidBrush(item.Enabled?ForeColor:Color.FromArgb(128,128,128)),rectText,textFormat);
-				else
-					g.DrawString(item.Text,Font,new SolidBrush(item.Enabled?ForeColor:Color.FromArgb(128,128,128)),rectText,textFormat);
+				using(Brush textBrush=new SolidBrush(item.Enabled?ForeColor:Color.FromArgb(128,128,128)))
+				{
+					if( item ==SelectedItem)
+						g.DrawString(item.Text,selectedFont,textBrush,rectText,textFormat);
+					else
+						g.DrawString(item.Text,Font,textBrush,rectText,textFormat);
+				}
 				b.Dispose();
 			}
 			else
@@ -593,9 +597,8 @@ namespace Boot.UI
 				_OnlyTabsArea=new Rectangle(2,UpperSpace,Width-ww,TabHeight);
 				// Panel Area
 				_PanelArea=new Rectangle(1,TabHeight+UpperSpace+1,this.Width-2,this.Height-this.UpperSpace-this.TabHeight-1-1);
-				// The panel bounds are applied only once its handle exists; before that, the
-				// rectangle is just stored.
-				if( itemsPanel!=null && itemsPanel.IsHandleCreated)
+				// The panel takes the page area at once, also before its handle exists.
+				if( itemsPanel!=null)
 				{
 					itemsPanel.Bounds=_PanelArea;
 				}
@@ -618,7 +621,7 @@ namespace Boot.UI
 				if( !DrawLeftRightBack)
 					ww=38;
 				_OnlyTabsArea=new Rectangle(2,this._PanelArea.Bottom,Width-ww,TabHeight);
-				if( itemsPanel!=null && itemsPanel.IsHandleCreated)
+				if( itemsPanel!=null)
 				{
 					itemsPanel.Bounds=_PanelArea;
 				}
@@ -728,10 +731,10 @@ namespace Boot.UI
 			{
 				if( _SelectedIndex==value)
 					return;
-				// Indexes past the last tab are ignored, and so are tabs that are not drawable.
-				// SelectedIndexChanged is raised only after the switch, including any animation,
-				// has finished.
-				if( value > this.Tabs.Count-1 || !this.Tabs[value].IsNeedToDraw)
+				// Indexes past the last tab are ignored, and so are tabs that are not drawable; -1
+				// clears the selection. SelectedIndexChanged is raised only after the switch,
+				// including any animation, has finished.
+				if( value > this.Tabs.Count-1 || (value>-1 && !this.Tabs[value].IsNeedToDraw))
 					return;
 				SetInnerSelected(value);
 				OnSelectedIndexChanged();
@@ -771,10 +774,12 @@ namespace Boot.UI
 				if( _UpperSpace==value)
 					return;
 				_UpperSpace=value;
+				Tabs.Calculated=false;
+				CalculateVariables();
 				Invalidate();
 			}
 		}
-		[DefaultValue(25),Browsable(true),Category("Apperance")]
+		[DefaultValue(20),Browsable(true),Category("Apperance")]
 		public int TabHeight
 		{
 			get{return _TabHeight;}
@@ -783,6 +788,8 @@ namespace Boot.UI
 				if( _TabHeight==value)
 					return;
 				_TabHeight=value;
+				Tabs.Calculated=false;
+				CalculateVariables();
 				Invalidate();
 			}
 		}

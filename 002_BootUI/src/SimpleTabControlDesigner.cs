@@ -63,6 +63,17 @@ namespace Boot.UI
 		}
 
 		/// <summary>
+		/// Stops the selection notifications that Initialize asked for.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			ISelectionService srv = disposing ? (ISelectionService)GetService(typeof(ISelectionService)) : null;
+			if (srv != null)
+				srv.SelectionChanged -= new EventHandler(OnServiceSelectionChange);
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
 		/// Selection Service allows to get notifications about selection of designer elements.
 		/// </summary>
 		/// <param name="sender">Sender.</param>
@@ -176,6 +187,7 @@ namespace Boot.UI
 				change.OnComponentChanging(tabControl, null);
 				tabControl.Tabs.Remove(selObj);
 				change.OnComponentChanged(tabControl, null, null, null);
+				host.DestroyComponent(selObj);
 				transaction.Commit();
 			}
 			catch (Exception ex)

@@ -30,16 +30,17 @@ namespace syncDrv
 		}
 		
 		private void createURL(){
-			url = WebUrl + "/fromAppUpdate.php?usr=" + user + "&psw=" + psw; 
+			url = WebUrl + "/fromAppUpdate.php?usr=" + WebUtility.UrlEncode(user) + "&psw=" + WebUtility.UrlEncode(psw); 
 		}
 
 		private bool retreiveDVDinformation(){
 			string Result = "";
 			bool Check = false;
+			HttpWebResponse resp = null;
 
 			try{
 				HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-				HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
+				resp = (HttpWebResponse)req.GetResponse();
 
 				Stream IS = resp.GetResponseStream();
 				StreamReader SR = new StreamReader(IS);
@@ -61,7 +62,10 @@ namespace syncDrv
 
 			}	
 			catch{
+				// No reply is no list: nothing is synced, so no local title is taken for gone online.
+				if(resp != null) resp.Close();
 				MessageBox.Show("A problem has occured when contacting\r\nthe server", "Could not contact Server", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return false;
 			}
 
 			if(Result != "ERROR:1\r\n\r\n\r\n" && psw != "" && user != ""){
@@ -145,6 +149,7 @@ namespace syncDrv
 								string coverFolder = "data/covers/";
 								string coverPath = coverFolder+Temp[0].ToString().Remove(0,1)+".jpg";
 								if(isInsideFolder(coverFolder, coverPath)) myImage.Save(coverPath);
+								myImage.Dispose();
 								string sql = "INSERT INTO DVD_discs(userID,Asin,title,audiance_rating,format,runtime,studio,image_small)"+
 											 "VALUES(?,?,?,?,?,?,?,?)";
 								OleDbCommand ADOcommand = new OleDbCommand(sql,dbConnect);
@@ -211,7 +216,8 @@ namespace syncDrv
 			   if (LocalASIN >= 0){ continue; }
 			   else{ 
 				   addToLocal.Add(remoteAsin[i].ToString());
-				   saveToDb(movies,addToLocal);
+				   // saveToDb takes each saved ASIN off the list it gets, so it gets one of its own.
+				   saveToDb(movies,new ArrayList(new string[] { remoteAsin[i].ToString() }));
 			   }
 			}
 			return addToLocal;
@@ -222,6 +228,8 @@ namespace syncDrv
 	
 			if(this.retreiveDVDinformation()){
 			  this.getLocalAsin();
+			  // The local titles could not be read: nothing is synced.
+			  if(this.localAsin == null) return null;
 			  this.getOnlineAsin();
 			  this.LocalSortAsin();
 			  this.RemoteSortAsin();

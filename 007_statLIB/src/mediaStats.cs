@@ -24,7 +24,7 @@ namespace statLIB
 
 		public string getLentCDs() {
 			string Url = WebUrl;
-			Url += "fromAPPgetLentCD.php?usr="+username+"&psw="+password;
+			Url += "fromAPPgetLentCD.php?usr="+WebUtility.UrlEncode(username)+"&psw="+WebUtility.UrlEncode(password);
 			
 			string b="";
 			try
@@ -52,7 +52,7 @@ namespace statLIB
 		}
 		public string getLentDVDs() {
 			string Url = WebUrl;
-			Url += "fromAPPgetLentDVD.php?usr="+username+"&psw="+password;
+			Url += "fromAPPgetLentDVD.php?usr="+WebUtility.UrlEncode(username)+"&psw="+WebUtility.UrlEncode(password);
 			string b="";
 			try
 			{
@@ -80,7 +80,7 @@ namespace statLIB
 		}
 		public string getWantedDVDcount() {
 			string Url = WebUrl;
-			Url += "fromAPPgetWantedDVD.php?usr="+username+"&psw="+password;
+			Url += "fromAPPgetWantedDVD.php?usr="+WebUtility.UrlEncode(username)+"&psw="+WebUtility.UrlEncode(password);
 			
 			string b="";
 			try
@@ -108,7 +108,7 @@ namespace statLIB
 		}
 		public string getWantedCDcount() {
 			string Url = WebUrl;
-			Url += "fromAPPgetWantedCD.php?usr="+username+"&psw="+password;
+			Url += "fromAPPgetWantedCD.php?usr="+WebUtility.UrlEncode(username)+"&psw="+WebUtility.UrlEncode(password);
 			
 			string b="";
 			try
@@ -146,7 +146,7 @@ namespace statLIB
 				dbReader.Read();
 				count = dbReader.GetValue(0).ToString();
 				dbConnect.Close();
-			} catch {}
+			} catch { dbConnect.Close(); }
 			return count;
 		}
 		public string getDVD_MediaCount() {
@@ -162,7 +162,7 @@ namespace statLIB
 				dbReader.Read();
 				count = dbReader.GetValue(0).ToString();
 				dbConnect.Close();
-			} catch {}
+			} catch { dbConnect.Close(); }
 			return count;
 		}
 		public string getMP3_Count() {
@@ -178,7 +178,7 @@ namespace statLIB
 				dbReader.Read();
 				count = dbReader.GetValue(0).ToString();
 				dbConnect.Close();
-			} catch {}
+			} catch { dbConnect.Close(); }
 			return count;
 		}
 		public string get_IndexCount() {
@@ -195,7 +195,7 @@ namespace statLIB
 				dbReader.Read();
 				count = dbReader.GetValue(0).ToString();
 				dbConnect.Close();
-			} catch {}
+			} catch { dbConnect.Close(); }
 			return count;
 		}
 	}

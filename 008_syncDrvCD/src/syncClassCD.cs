@@ -43,7 +43,7 @@ namespace syncDrvCD
         //Create the url from the parameters given
         private void createURL()
         {
-            url = WebUrl + "/fromAppUpdateCD.php?usr=" + user + "&psw=" + psw;
+            url = WebUrl + "/fromAppUpdateCD.php?usr=" + WebUtility.UrlEncode(user) + "&psw=" + WebUtility.UrlEncode(psw);
 
         }//createURL
 
@@ -52,11 +52,12 @@ namespace syncDrvCD
         {
             string results = "";
             bool RE = false;
+            HttpWebResponse response = null;
             try
             {
                 //Setting up the request to the dbase
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                response = (HttpWebResponse)request.GetResponse();
 
                 //Reads the response stream into a string
                 Stream stream = response.GetResponseStream();
@@ -79,7 +80,10 @@ namespace syncDrvCD
             }//try
             catch
             {
+                //no reply is no list: nothing is synced, so no local CD is taken for gone online
+                if (response != null) response.Close();
                 MessageBox.Show("A problem has occured when contacting\r\nthe server","Could not contact Server",MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }//catch
 
             //check if return is any good
@@ -186,6 +190,7 @@ namespace syncDrvCD
                             string coverFile = coverPath(musicData[0].ToString().Remove(0, 1));
                             Image MyImage = new Bitmap(new MemoryStream(new WebClient().DownloadData(musicData[6].ToString().Replace("#", ""))));
                             MyImage.Save(coverFile);
+                            MyImage.Dispose();
 
                             //Insert SQL Command Text
                             string myQuery = "INSERT INTO CD_discs (userID,ASIN,artist,title,label,nb_disc,image_small)";
@@ -303,7 +308,8 @@ namespace syncDrvCD
                 if(Te < 0)
                 {
                     newAsin.Add(remoteAsin[i].ToString());
-                    saveToDb(music, newAsin);
+                    //saveToDb takes each saved ASIN off the list it gets, so it gets one of its own
+                    saveToDb(music, new ArrayList(new string[] { remoteAsin[i].ToString() }));
                 }
             }//for
             return newAsin;
@@ -319,6 +325,10 @@ namespace syncDrvCD
             {
                 //download all asin from local db
                 getLocalAsin();
+
+                //the local CDs could not be read: nothing is synced
+                if (localAsin == null)
+                    return null;
 
                 //get all remote asin
                 getOnlineAsin();

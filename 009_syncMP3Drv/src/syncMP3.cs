@@ -160,11 +160,12 @@ namespace syncMP3Drv
         public string retreiveCustomerID()
 			{
 				string info = "";
+				HttpWebResponse response = null;
 				try
 				{
-					url = WebUrl + "fromAppID.php?usr=" + user + "&psw=" + psw;
+					url = WebUrl + "fromAppID.php?usr=" + WebUtility.UrlEncode(user) + "&psw=" + WebUtility.UrlEncode(psw);
 					HttpWebRequest request = (HttpWebRequest) WebRequest.Create(url);
-					HttpWebResponse response = (HttpWebResponse) request.GetResponse();
+					response = (HttpWebResponse) request.GetResponse();
 					Stream ResponseStream = response.GetResponseStream();
 					StreamReader read = new StreamReader( ResponseStream);
 					char[] buff = new char[256];
@@ -181,7 +182,10 @@ namespace syncMP3Drv
 				}
 				catch
 				{
+					// No reply is no customer id: the callers then send nothing.
+					if(response != null) response.Close();
 					MessageBox.Show("A problem has occured when contacting\r\nthe server","Could not contact Server",MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return null;
 				}
 				if((info != "ERROR:1\r\n\r\n\r\n") && (psw != "") && (user != ""))
 				{
@@ -282,44 +286,58 @@ namespace syncMP3Drv
 				//generate new CSV file
 				FileInfo fi = new FileInfo("data/"+user+"_"+Randomfile+".csv");
 				StreamWriter sw = fi.CreateText();
-				sb = new StringBuilder();
-				for(int i = 0; i < mp3DiscFiles.Length -1 ; i++)
+				// Closed in finally, so a row that fails (no customer id) leaves no file open.
+				try
 				{
-					//add customerID, name of disc, # of songs, file name, then
-					//add song position within disc
-
 					sb = new StringBuilder();
-					sb.Append(ID_Cust.Remove(ID_Cust.Length - 2, 2)+",");
-					sb.Append(mp3Disc[discNameField].ToString()+",");
-					sb.Append(mp3DiscFiles.Length - 1 + ",");
-					sb.Append(mp3DiscFiles[i].ToString()+","+(1+i)+"\r\n");
-					sw.Write(sb.ToString());
-					sw.Flush();
-					sb = null;
+					for(int i = 0; i < mp3DiscFiles.Length -1 ; i++)
+					{
+						//add customerID, name of disc, # of songs, file name, then
+						//add song position within disc
+
+						sb = new StringBuilder();
+						sb.Append(ID_Cust.Remove(ID_Cust.Length - 2, 2)+",");
+						sb.Append(mp3Disc[discNameField].ToString()+",");
+						sb.Append(mp3DiscFiles.Length - 1 + ",");
+						sb.Append(mp3DiscFiles[i].ToString()+","+(1+i)+"\r\n");
+						sw.Write(sb.ToString());
+						sw.Flush();
+						sb = null;
+					}
+					discNameField+=5;
 				}
-				discNameField+=5;
-				sw.Close();
+				finally
+				{
+					sw.Close();
+				}
 				runOnce = true;
 			}
 			else //if already run, just add more to the file;
 			{
 				sb = new StringBuilder();
 				StreamWriter sw = File.AppendText("data/"+user+"_"+Randomfile+".csv");
-				for(int i = 0; i < mp3DiscFiles.Length -1 ; i++)
+				// Closed in finally, as above.
+				try
 				{
-					//add customerID, name of disc, # of songs, file name, then
-					//add song position within disc
-					sb = new StringBuilder();
-					sb.Append(ID_Cust.Remove(ID_Cust.Length - 2, 2)+",");
-					sb.Append(mp3Disc[discNameField].ToString()+",");
-					sb.Append(mp3DiscFiles.Length - 1+",");
-					sb.Append(mp3DiscFiles[i].ToString()+","+(1+i)+"\r\n");
-					sw.Write(sb.ToString());
-					sw.Flush();
-					sb = null;
+					for(int i = 0; i < mp3DiscFiles.Length -1 ; i++)
+					{
+						//add customerID, name of disc, # of songs, file name, then
+						//add song position within disc
+						sb = new StringBuilder();
+						sb.Append(ID_Cust.Remove(ID_Cust.Length - 2, 2)+",");
+						sb.Append(mp3Disc[discNameField].ToString()+",");
+						sb.Append(mp3DiscFiles.Length - 1+",");
+						sb.Append(mp3DiscFiles[i].ToString()+","+(1+i)+"\r\n");
+						sw.Write(sb.ToString());
+						sw.Flush();
+						sb = null;
+					}
+					discNameField+=5;
 				}
-				discNameField+=5;
-				sw.Close();
+				finally
+				{
+					sw.Close();
+				}
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Net;
 using System.Windows.Forms;
 using Boot.UI;
 using Xunit;
@@ -17,6 +18,14 @@ namespace PrilaRen.Tests
                 // no camera stand-in picture is set in the tests
                 Assert.Contains("No video capture devices found!\r\nBarcode scanner will not be availible.", dialogs.Texts);
                 Assert.False(f.Get<CheckBox>("ckBoxUseWebCam").Enabled);
+
+                // no answer from the web service is no log-on
+                IWebProxy proxy = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+                try { f.LogOn("demo", "demo"); }
+                finally { WebRequest.DefaultWebProxy = proxy; }
+                Assert.Equal("Not Connected...", f.Get<Label>("lblConnected").Text);
+                Assert.False(f.Get<SimpleTabPage>("simpleTabPage2").TabVisible);
 
                 f.LogOn("demo", "wrong");
                 Assert.Equal("Not Connected...", f.Get<Label>("lblConnected").Text);

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Net;
 using Xunit;
 
 namespace PrilaRen.Tests
@@ -10,10 +11,11 @@ namespace PrilaRen.Tests
         [Fact]
         public void DvdSyncBringsOnlineTitlesAndDropsLocalOnes()
         {
+            Db.Scalar("DELETE FROM DVD_discs WHERE userID='demo'");
             Db.Dvd("demo", "B0LOCAL", "Gone Online");
             var sc = new syncDrv.syncClass("demo", "demo");
             Assert.Equal(new object[] { "B0LOCAL" }, sc.Run().ToArray());
-            sc.getRemoteAsinToAdd();
+            Assert.Equal(new object[] { "B00005JKZY", "B000P0J0AQ" }, sc.getRemoteAsinToAdd().ToArray());
             Assert.Equal("Casablanca,The Matrix", Db.Scalar("SELECT group_concat(title) FROM (SELECT title FROM DVD_discs WHERE userID='demo' ORDER BY title)"));
             Assert.Equal("136", Db.Scalar("SELECT runtime FROM DVD_discs WHERE Asin='B00005JKZY'"));
             Assert.True(File.Exists("data/covers/B00005JKZY.jpg"));
@@ -22,10 +24,11 @@ namespace PrilaRen.Tests
         [Fact]
         public void CdSyncBringsOnlineTitlesAndDropsLocalOnes()
         {
+            Db.Scalar("DELETE FROM CD_discs WHERE userID='demo'");
             Db.Cd("demo", "C0LOCAL", "Gone Online");
             var sc = new syncDrvCD.syncClassCD("demo", "demo");
             Assert.Equal(new object[] { "C0LOCAL" }, sc.Run().ToArray());
-            sc.getRemoteAsinToAdd();
+            Assert.Equal(new object[] { "B000002ADT" }, sc.getRemoteAsinToAdd().ToArray());
             Assert.Equal("Kind of Blue|Miles Davis|Columbia", Db.Scalar("SELECT group_concat(title||'|'||artist||'|'||label) FROM CD_discs WHERE userID='demo'"));
             Assert.True(File.Exists("data/covers/B000002ADT.jpg"));
         }
@@ -42,6 +45,41 @@ namespace PrilaRen.Tests
             }
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM DVD_discs WHERE userID='demo2'"));
             Assert.StartsWith("ERROR:1", new statLIB.mediaStats("demo", "wrong").getLentDVDs());
+        }
+
+        [Fact]
+        public void UnreachableServerSyncsNothingAndKeepsLocalTitles()
+        {
+            Db.Dvd("demo4", "B0KEEP4", "Kept");
+            Db.Cd("demo4", "C0KEEP4", "Kept");
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            // a closed port on this machine in place of the web service
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+            try
+            {
+                using (var dialogs = new Dialogs())
+                {
+                    Assert.Null(new syncDrv.syncClass("demo4", "demo4").Run());
+                    Assert.Null(new syncDrvCD.syncClassCD("demo4", "demo4").Run());
+                    Assert.Null(new syncMP3Drv.syncMP3("demo4", "demo4").retreiveCustomerID());
+                    Assert.Equal(3, dialogs.Shown.Count(t => t == "Could not contact Server"));
+                }
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+            }
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM DVD_discs WHERE userID='demo4'"));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM CD_discs WHERE userID='demo4'"));
+        }
+
+        [Fact]
+        public void PasswordWithAmpersandHashAndSpaceReachesTheAccount()
+        {
+            Assert.Equal("4", new statLIB.mediaStats("sym", "p&ss #1").getLentDVDs());
+            Assert.Equal("1004\r\n", new syncMP3Drv.syncMP3("sym", "p&ss #1").retreiveCustomerID());
+            Assert.NotNull(new syncDrv.syncClass("sym", "p&ss #1").Run());
+            Assert.NotNull(new syncDrvCD.syncClassCD("sym", "p&ss #1").Run());
         }
 
         [Fact]

@@ -36,6 +36,27 @@ namespace PrilaRen.Tests
             tc.Tabs.Remove(home);
             Assert.Same(add, tc.SelectedItem);
             Assert.Equal(0, add.Index);
+
+            // The selection can be cleared.
+            tc.SelectedItem = null;
+            Assert.Null(tc.SelectedItem);
+        }
+
+        static Rectangle Area(SimpleTabControl tc, string name) =>
+            (Rectangle)typeof(SimpleTabControl).GetProperty(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tc);
+
+        [Fact]
+        public void PagesFillThePanelBelowTheTabsAsTheirHeightChanges()
+        {
+            var tc = new SimpleTabControl { Size = new Size(600, 300) };
+            var panel = (System.Windows.Forms.Panel)typeof(SimpleTabControl).GetProperty("ItemsParent", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tc);
+            Assert.Equal(new Rectangle(1, 26, 598, 273), panel.Bounds);
+            tc.TabHeight = 30;
+            Assert.Equal(new Rectangle(1, 36, 598, 263), Area(tc, "PanelArea"));
+            Assert.Equal(Area(tc, "PanelArea"), panel.Bounds);
+            // A height other than the default is one the designer writes out.
+            var defaultHeight = (System.ComponentModel.DefaultValueAttribute)typeof(SimpleTabControl).GetProperty("TabHeight").GetCustomAttributes(typeof(System.ComponentModel.DefaultValueAttribute), false)[0];
+            Assert.Equal(new SimpleTabControl().TabHeight, defaultHeight.Value);
         }
     }
 

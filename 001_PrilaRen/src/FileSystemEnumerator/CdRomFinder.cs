@@ -53,8 +53,8 @@ namespace FileSystemEnumerator
                 // Drops the trailing "&" separator, e.g. "D:\&E:\&" becomes "D:\&E:\".
                 driveIndefied = driveIndefied.Remove(driveIndefied.Length - 1);
             }
-            // Splitting "D:\&E:\" gives { "D:\", "E:\" }.
-            driveToSearch = Regex.Split(driveIndefied, "&");
+            // Splitting "D:\&E:\" gives { "D:\", "E:\" }; no drive gives none.
+            driveToSearch = driveIndefied.Length > 0 ? Regex.Split(driveIndefied, "&") : new string[0];
         }
 
         #region driveReturn
