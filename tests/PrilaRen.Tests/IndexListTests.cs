@@ -21,6 +21,8 @@ namespace PrilaRen.Tests
             fill.Show();
             var choose = fill.Get<DragAndDropListView>("DragAndDropListViewChoose");
             Window.Drop(fill.Get<DragAndDropListView>("DragAndDropListViewAdded"), 99, titles.Select(t => Row(choose, t)).ToArray());
+            // the pointer back over the source list numbers the rows
+            fill.Handle("DragAndDropListViewChoose_MouseHover");
             fill.Handle("btn_save_index_Click");
             return fill;
         }
@@ -34,14 +36,14 @@ namespace PrilaRen.Tests
                 Db.Dvd("newbie", "BL0001", "Alpha");
                 Db.Dvd("newbie", "BL0002", "Beta");
                 Db.Cd("newbie", "CL0001", "Gamma");
-                Db.Dvd("newbie", "BL0003", "Al/amp/s Film");
+                Db.Dvd("newbie", "BL0003", "Al/amp/s Film ~ Cut");
                 Db.Scalar("INSERT INTO mp3Disc(userID,volumename,disc_name,nb_files,assigned) VALUES('newbie','VOLM','Disc M',7,0)");
                 var create = new CreateNewIndex(f, "newbie");
                 Assert.Equal(new[] { "DVD Disc", "Music CD", "MP3 Disc", "Mixed" }, create.cbMediaType.Items.Cast<object>().Select(i => i.ToString()));
                 create.cbStorageType.SelectedItem = create.cbStorageType.Items.Cast<object>().First(i => i.ToString() == "DVD Binder");
                 Assert.Equal(48, create.numericUpDown1.Value);
 
-                Fill(f, "Case B", "Mixed", "DVD Case", "Alpha", "Gamma", "Disc M", "Al/amp/s Film");
+                Fill(f, "Case B", "Mixed", "DVD Case", "Alpha", "Gamma", "Disc M", "Al/amp/s Film ~ Cut");
                 Assert.Equal(new[] { "BL0001|DVD Disc", "CL0001|Music CD", "Disc M|MP3 Disc", "BL0003|DVD Disc", "<empty> slot# 5|none" }, Slots("Case B").Take(5));
                 Assert.Equal(true, Db.Scalar("SELECT assigned FROM DVD_discs WHERE userID='newbie' AND Asin='BL0001'"));
                 Fill(f, "No Storage", "DVD Disc", "", "Beta");
@@ -51,7 +53,7 @@ namespace PrilaRen.Tests
                 TreeNode caseB = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Case B");
                 f.Call("treeViewIndexList_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(caseB, MouseButtons.Left, 1, 0, 0));
                 var list = f.Get<DragAndDropListView>("listViewIndexList");
-                Assert.Equal(new[] { "Alpha", "Gamma", "Disc M", "Al/amp/s Film", "<empty> slot# 5" }, list.Items.Cast<ListViewItem>().Take(5).Select(i => i.SubItems[1].Text));
+                Assert.Equal(new[] { "Alpha", "Gamma", "Disc M", "Al/amp/s Film ~ Cut", "<empty> slot# 5" }, list.Items.Cast<ListViewItem>().Take(5).Select(i => i.SubItems[1].Text));
                 Assert.Equal("4", f.Get<Label>("lblnumEntries").Text);
                 list.Items[1].Selected = true;
                 Assert.Equal("Gamma", f.Get<Label>("lblTitle").Text);
@@ -62,7 +64,7 @@ namespace PrilaRen.Tests
                 Assert.Equal("7", f.Get<Label>("lblArtistDirector").Text);
                 list.Items[2].Selected = false;
                 list.Items[3].Selected = true;
-                Assert.Equal("Al's Film", f.Get<Label>("lblTitle").Text);
+                Assert.Equal("Al's Film ~ Cut", f.Get<Label>("lblTitle").Text);
 
                 f.Get<TextBox>("txtIndexSearch").Text = "lph";
                 f.Handle("picBtn_searchStorage_Click");
