@@ -171,8 +171,8 @@ namespace PrilaRen
                 FTPClient.FTPConnection ftpConnection = null;
                 try
                 {
-                    // An empty random name means there is no CSV to send.
-                    if (mp3.getRandomFileName() != "")
+                    // No random name (no MP3 disc, so no CSV was made) means there is nothing to send.
+                    if (!string.IsNullOrEmpty(mp3.getRandomFileName()))
                     {
                         // The same name is built again as a file-system path. getRandomFileName
                         // must return the same value on every call, or the uploaded file and the

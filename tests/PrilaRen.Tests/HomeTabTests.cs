@@ -39,6 +39,8 @@ namespace PrilaRen.Tests
                 Assert.Equal("2", f.Get<Label>("lblDVDcount").Text);
                 Assert.Equal("1", f.Get<Label>("lblWantedCount").Text);
                 Assert.Equal("3", f.Get<Label>("lblTotalLent").Text);
+                // demo has no MP3 disc, so there is no MP3 list to send
+                Assert.DoesNotContain("Could not contact Server", dialogs.Shown);
 
                 f.Handle("btn_login_Click");
                 Assert.Equal("Log On", f.Get<Button>("btn_login").Text);
