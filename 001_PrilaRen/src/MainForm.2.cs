@@ -834,7 +834,8 @@ namespace PrilaRen
 				if (this.radBtnDVD.Checked == true)
 				{
 					strFormatString = conn.get_DVDUrl();
-					// Only the DVD URL has spaces encoded as %20. The CD URL is used as returned.
+					// connectString already URL-encodes each value, so no space is left here for
+					// this to change. The CD URL is used as returned.
 					strFormatString = strFormatString.Replace(" ", "%20");
 				}
 				else

@@ -56,7 +56,7 @@ namespace PrilaRen {
 					  tracks =			track
 			*/
 				
-				addToDbUrl = htmlURLCD+urlValue(user)+"&psw="+urlValue(psw)+"&ASIN_music="+urlValue(info.get_ASIN())+"&artist="+urlValue(info.get_Artist())+"&title="+urlValue(info.get_Title_full().Replace("&", "/amp/"))+"&prodgroup=Music&label="+urlValue(info.get_MusicLabel())+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+urlValue(info.get_SmallImage().ToString())+"&tracks="+urlValue(info.get_rawTrackAsString())+"&imageMedium="+urlValue(info.get_MediumImage().ToString());
+				addToDbUrl = htmlURLCD+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(psw)+"&ASIN_music="+WebUtility.UrlEncode(info.get_ASIN())+"&artist="+WebUtility.UrlEncode(info.get_Artist())+"&title="+WebUtility.UrlEncode(info.get_Title_full().Replace("&", "/amp/"))+"&prodgroup=Music&label="+WebUtility.UrlEncode(info.get_MusicLabel())+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+WebUtility.UrlEncode(info.get_SmallImage().ToString())+"&tracks="+WebUtility.UrlEncode(info.get_rawTrackAsString())+"&imageMedium="+WebUtility.UrlEncode(info.get_MediumImage().ToString());
 				coverImage(info.get_MediumImage().ToString());
 		  
 				medPic.Image.Save(coverFile(imageAdd));
@@ -87,7 +87,7 @@ namespace PrilaRen {
 				imageSmall =		image_small
 			*/
 			
-			addToDbUrl = htmlURLDVD+urlValue(user)+"&psw="+urlValue(psw)+"&ASIN_dvd="+urlValue(info.get_ASIN())+"&title="+urlValue(removeQuotes(info.get_Title_full().Replace("&", "/amp/")))+"&prodGroup=DVD&audianceRating="+urlValue(info.get_MPAArating())+"&format="+urlValue(info.get_RawFormat())+"&runtime="+urlValue(info.get_Minutes())+"&studio="+urlValue(info.get_Studio())+"&imageMedium="+urlValue(info.get_MediumImage())+"&imageSmall="+urlValue(info.get_SmallImage().ToString());
+			addToDbUrl = htmlURLDVD+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(psw)+"&ASIN_dvd="+WebUtility.UrlEncode(info.get_ASIN())+"&title="+WebUtility.UrlEncode(removeQuotes(info.get_Title_full().Replace("&", "/amp/")))+"&prodGroup=DVD&audianceRating="+WebUtility.UrlEncode(info.get_MPAArating())+"&format="+WebUtility.UrlEncode(info.get_RawFormat())+"&runtime="+WebUtility.UrlEncode(info.get_Minutes())+"&studio="+WebUtility.UrlEncode(info.get_Studio())+"&imageMedium="+WebUtility.UrlEncode(info.get_MediumImage())+"&imageSmall="+WebUtility.UrlEncode(info.get_SmallImage().ToString());
 			coverImage(info.get_MediumImage().ToString());
 		  
 			medPic.Image.Save(coverFile(imageAdd));
@@ -118,7 +118,7 @@ namespace PrilaRen {
 				imageSmall =		image_small
 			*/
 			
-			addToDbUrl = htmlURLDVDWanted+urlValue(user)+"&psw="+urlValue(psw)+"&ASIN_dvd="+urlValue(info.get_ASIN())+"&title="+urlValue(removeQuotes(info.get_Title_full().Replace("&", "/amp/")))+"&prodGroup=DVD&audianceRating="+urlValue(info.get_MPAArating())+"&format="+urlValue(info.get_RawFormat())+"&runtime="+urlValue(info.get_Minutes())+"&studio="+urlValue(info.get_Studio())+"&imageMedium="+urlValue(info.get_MediumImage())+"&imageSmall="+urlValue(info.get_SmallImage().ToString());
+			addToDbUrl = htmlURLDVDWanted+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(psw)+"&ASIN_dvd="+WebUtility.UrlEncode(info.get_ASIN())+"&title="+WebUtility.UrlEncode(removeQuotes(info.get_Title_full().Replace("&", "/amp/")))+"&prodGroup=DVD&audianceRating="+WebUtility.UrlEncode(info.get_MPAArating())+"&format="+WebUtility.UrlEncode(info.get_RawFormat())+"&runtime="+WebUtility.UrlEncode(info.get_Minutes())+"&studio="+WebUtility.UrlEncode(info.get_Studio())+"&imageMedium="+WebUtility.UrlEncode(info.get_MediumImage())+"&imageSmall="+WebUtility.UrlEncode(info.get_SmallImage().ToString());
 		}
 		
 		private void set_CD_Wanted_string() {
@@ -140,7 +140,7 @@ namespace PrilaRen {
 					  tracks =			track
 			*/
 				
-			addToDbUrl = htmlURLCDwanted+urlValue(user)+"&psw="+urlValue(psw)+"&ASIN_music="+urlValue(info.get_ASIN())+"&artist="+urlValue(info.get_Artist())+"&title="+urlValue(info.get_Title_full().Replace("&", "/amp/"))+"&prodgroup=Music&label="+urlValue(info.get_MusicLabel())+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+urlValue(info.get_SmallImage().ToString())+"&tracks="+urlValue(info.get_rawTrackAsString())+"&imageMedium="+urlValue(info.get_MediumImage().ToString());
+			addToDbUrl = htmlURLCDwanted+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(psw)+"&ASIN_music="+WebUtility.UrlEncode(info.get_ASIN())+"&artist="+WebUtility.UrlEncode(info.get_Artist())+"&title="+WebUtility.UrlEncode(info.get_Title_full().Replace("&", "/amp/"))+"&prodgroup=Music&label="+WebUtility.UrlEncode(info.get_MusicLabel())+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+WebUtility.UrlEncode(info.get_SmallImage().ToString())+"&tracks="+WebUtility.UrlEncode(info.get_rawTrackAsString())+"&imageMedium="+WebUtility.UrlEncode(info.get_MediumImage().ToString());
 		}
 		
 		// Shows the cover from its address in medPic, freeing the client and the picture shown before.
@@ -159,11 +159,6 @@ namespace PrilaRen {
 				throw new ArgumentException("Invalid cover file name: "+path);
 			}
 			return path;
-		}
-		
-		// A value in the query string, encoded so that "&", "#" or a space stays in its own parameter.
-		private static string urlValue(string value) {
-			return WebUtility.UrlEncode(value);
 		}
 		
 		private static void addParam(OleDbCommand cmd, string value) {
