@@ -15,7 +15,7 @@ namespace PrilaRen {
 		private string rssMPAArating = "";
 		private string rssASIN = "";
 		private string rssArtist = "";
-		private string rssMusicLable = "";
+		private string rssMusicLabel = "";
 		
 		private string[] rssFormat;
 		private string[][]	rssDiscNumber;
@@ -136,7 +136,7 @@ namespace PrilaRen {
 				
 				if(label == "") { label="UNKNOWN"; }
 				
-				rssMusicLable = label;
+				rssMusicLabel = label;
 			}
 		}
 		
@@ -305,7 +305,7 @@ namespace PrilaRen {
 		public string get_MusicLabel() {
 			set_MusicLabel();
 			
-			string passBack = rssMusicLable;
+			string passBack = rssMusicLabel;
 			
 			return passBack;
 		}

@@ -155,7 +155,7 @@ namespace PrilaRen
 		/// <summary>
 		/// Focuses on the Music Label of the Disc Selected
 		/// </summary>
-		private void displayMusicLableSelectedItem()
+		private void displayMusicLabelSelectedItem()
 		{
 			// Get XmlNode from the selected item
 			RSSItem sel = this.getSelectedItem();
@@ -250,7 +250,7 @@ namespace PrilaRen
 			// creates Thread instance which specifies ThreadFunction as
             // entry point.
 			m_WorkerThread = new Thread( new ThreadStart(this.WorkerThreadFunction));
-			m_WorkerProgress = new Thread( new ThreadStart(this.WorkerThreadProgess));
+			m_WorkerProgress = new Thread( new ThreadStart(this.WorkerThreadProgress));
 			m_WorkerThread.Start();
 			m_WorkerProgress.Start();
 		}
@@ -269,13 +269,13 @@ namespace PrilaRen
 		/// starts the Progession thread which controls
 		/// the progess bar
 		/// </summary>
-		private void startProgessThread()
+		private void startProgressThread()
 		{
 			m_EventThreadStopped.Reset();
 			m_EventStopThread.Reset();
 			// creates Thread instance which specifies ThreadFunction as
             // entry point.
-			m_WorkerProgress = new Thread( new ThreadStart(this.WorkerThreadProgess));
+			m_WorkerProgress = new Thread( new ThreadStart(this.WorkerThreadProgress));
 			m_WorkerProgress.Start();
 		}
 
@@ -291,7 +291,7 @@ namespace PrilaRen
 		}
 
 		// runs the progress bar worker
-		private void WorkerThreadProgess()
+		private void WorkerThreadProgress()
 		{
 			loadProgess myProg = new loadProgess( m_EventStopThread, m_EventThreadStopped, this);
 			myProg.Run();
@@ -707,7 +707,7 @@ namespace PrilaRen
 				// display the artist
 				this.displayArtistSelectedItem();
 				// display music lable
-				this.displayMusicLableSelectedItem();
+				this.displayMusicLabelSelectedItem();
 				// find out how many disc group are present
 				this.displayDiscNumber();
 			}

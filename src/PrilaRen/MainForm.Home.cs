@@ -519,7 +519,7 @@ namespace PrilaRen
             configSync.userAutoSync gui = new PrilaRen.configSync.userAutoSync(txtUserName.Text, txtPassword.Text, cbkAutoSyncStartup.Checked);
         }
 
-        private void RemeberChangeState()
+        private void RememberChangeState()
         {
             if (txtUserName.Text == "" || txtPassword.Text == "")
             {
@@ -851,7 +851,7 @@ namespace PrilaRen
             ed.Show();
         }
 
-        private void deleteIndexListFonction()
+        private void deleteIndexListFunction()
         {
             // a method to delete an InexList from : tree, DB
             DialogResult deleteMe = MessageBox.Show("Delete Index List ?", "Sure you wish to delete Index List ?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -866,7 +866,7 @@ namespace PrilaRen
         }
         private void btn_delIndex_Click(object sender, EventArgs e)
         {
-            deleteIndexListFonction();
+            deleteIndexListFunction();
         }
 
         private void deleteIndexList_Click(object sender, EventArgs e)
@@ -879,7 +879,7 @@ namespace PrilaRen
                 {
                     if (treeViewIndexList.SelectedNode.Text == treeViewIndexList.Nodes[0].Nodes[i].Text)
                     {
-                        deleteIndexListFonction();
+                        deleteIndexListFunction();
                     }
                 }
             }

@@ -81,7 +81,7 @@ namespace PrilaRen
             lblDirector2.Text = display.Artist;
         }
 
-        private void displayMusicLableSelectedItem()
+        private void displayMusicLabelSelectedItem()
         {
             ZaltaNo.RSSItem selectedItem = getSelectedItem();
             Display display = new Display();
@@ -144,7 +144,7 @@ namespace PrilaRen
             m_EventStopThread.Reset();
             m_WorkerThread = new Thread(new ThreadStart(WorkerThreadFunction));
             // The progress thread runs beside the search thread and shares its two events.
-            m_WorkerProgress = new Thread(new ThreadStart(WorkerThreadProgess));
+            m_WorkerProgress = new Thread(new ThreadStart(WorkerThreadProgress));
             m_WorkerThread.Start();
             m_WorkerProgress.Start();
         }
@@ -159,11 +159,11 @@ namespace PrilaRen
             m_WorkerCapture.Start();
         }
 
-        private void startProgessThread()
+        private void startProgressThread()
         {
             m_EventThreadStopped.Reset();
             m_EventStopThread.Reset();
-            m_WorkerProgress = new Thread(new ThreadStart(WorkerThreadProgess));
+            m_WorkerProgress = new Thread(new ThreadStart(WorkerThreadProgress));
             m_WorkerProgress.Start();
         }
 
@@ -173,7 +173,7 @@ namespace PrilaRen
             thread.Run();
         }
 
-        void WorkerThreadProgess()
+        void WorkerThreadProgress()
         {
             loadProgess thread = new loadProgess(m_EventStopThread, m_EventThreadStopped, this);
             thread.Run();
@@ -579,7 +579,7 @@ namespace PrilaRen
             else
             {
                 displayArtistSelectedItem();
-                displayMusicLableSelectedItem();
+                displayMusicLabelSelectedItem();
                 displayDiscNumber();
             }
         }

@@ -58,7 +58,7 @@ namespace PrilaRen
 		public DelegateIncProgressBar m_DelegateIncProgressBar;
 		public DelegateThreadFinished m_DelegateThreadFinished;
 		public DelegateThreadScanFinished m_DelegateThreadScanFinished;
-		public DelegategoFeed m_DeleagegoFeed;
+		public DelegategoFeed m_DelegategoFeed;
 		public DelegateupdateLabels m_DelegateThreadUpdateLabels;
 		public DelegatecaptureImage m_DelegatecaptureImage;
 		#endregion
@@ -363,7 +363,7 @@ namespace PrilaRen
 			m_DelegateThreadFinished = new DelegateThreadFinished(ThreadFinished);
 			m_DelegateThreadScanFinished = new DelegateThreadScanFinished(ThreadScanFinished);
 			m_DelegateThreadUpdateLabels = new DelegateupdateLabels(updateLabels);
-			m_DeleagegoFeed = new DelegategoFeed(goFeed);
+			m_DelegategoFeed = new DelegategoFeed(goFeed);
 			m_DelegatecaptureImage = new DelegatecaptureImage(captureImage);
 
 			showStartTip = false;

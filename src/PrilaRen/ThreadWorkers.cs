@@ -25,7 +25,7 @@ namespace PrilaRen
 		{
 			try
 			{
-				m_form.Invoke(m_form.m_DeleagegoFeed);
+				m_form.Invoke(m_form.m_DelegategoFeed);
 				m_form.Invoke(m_form.m_DelegateThreadUpdateLabels);
 			}
 			catch

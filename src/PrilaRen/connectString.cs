@@ -8,7 +8,7 @@ using System.Data.OleDb;
 using System.Drawing;
 
 namespace PrilaRen {
-	class connectString : Object {
+	class connectString {
 		PictureBox medPic;
 		
 		OleDbConnection dbConnect = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=data\\storage.mdb;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER");
@@ -30,11 +30,11 @@ namespace PrilaRen {
 			psw = password;
 		}
 		
-		public connectString(RSSItem rssItem, string username, string password, System.Windows.Forms.PictureBox from_m_form_med) {
+		public connectString(RSSItem rssItem, string username, string password, PictureBox mediumPicture) {
 			myRss = rssItem;
 			user = username;
 			psw = password;
-			medPic = from_m_form_med;
+			medPic = mediumPicture;
 		}
 		
 		private void set_CD_string() {
@@ -56,8 +56,8 @@ namespace PrilaRen {
 					  tracks =			track
 			*/
 				
-				addToDbUrl = htmlURLCD+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(psw)+"&ASIN_music="+WebUtility.UrlEncode(info.get_ASIN())+"&artist="+WebUtility.UrlEncode(info.get_Artist())+"&title="+WebUtility.UrlEncode(info.get_Title_full().Replace("&", "/amp/"))+"&prodgroup=Music&label="+WebUtility.UrlEncode(info.get_MusicLabel())+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+WebUtility.UrlEncode(info.get_SmallImage().ToString())+"&tracks="+WebUtility.UrlEncode(info.get_rawTrackAsString())+"&imageMedium="+WebUtility.UrlEncode(info.get_MediumImage().ToString());
-				coverImage(info.get_MediumImage().ToString());
+				addToDbUrl = htmlURLCD+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(psw)+"&ASIN_music="+WebUtility.UrlEncode(info.get_ASIN())+"&artist="+WebUtility.UrlEncode(info.get_Artist())+"&title="+WebUtility.UrlEncode(info.get_Title_full().Replace("&", "/amp/"))+"&prodgroup=Music&label="+WebUtility.UrlEncode(info.get_MusicLabel())+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+WebUtility.UrlEncode(info.get_SmallImage())+"&tracks="+WebUtility.UrlEncode(info.get_rawTrackAsString())+"&imageMedium="+WebUtility.UrlEncode(info.get_MediumImage());
+				coverImage(info.get_MediumImage());
 		  
 				medPic.Image.Save(coverFile(imageAdd));
 				save_CD_to_db();
@@ -87,8 +87,8 @@ namespace PrilaRen {
 				imageSmall =		image_small
 			*/
 			
-			addToDbUrl = htmlURLDVD+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(psw)+"&ASIN_dvd="+WebUtility.UrlEncode(info.get_ASIN())+"&title="+WebUtility.UrlEncode(removeQuotes(info.get_Title_full().Replace("&", "/amp/")))+"&prodGroup=DVD&audianceRating="+WebUtility.UrlEncode(info.get_MPAArating())+"&format="+WebUtility.UrlEncode(info.get_RawFormat())+"&runtime="+WebUtility.UrlEncode(info.get_Minutes())+"&studio="+WebUtility.UrlEncode(info.get_Studio())+"&imageMedium="+WebUtility.UrlEncode(info.get_MediumImage())+"&imageSmall="+WebUtility.UrlEncode(info.get_SmallImage().ToString());
-			coverImage(info.get_MediumImage().ToString());
+			addToDbUrl = htmlURLDVD+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(psw)+"&ASIN_dvd="+WebUtility.UrlEncode(info.get_ASIN())+"&title="+WebUtility.UrlEncode(removeQuotes(info.get_Title_full().Replace("&", "/amp/")))+"&prodGroup=DVD&audianceRating="+WebUtility.UrlEncode(info.get_MPAArating())+"&format="+WebUtility.UrlEncode(info.get_RawFormat())+"&runtime="+WebUtility.UrlEncode(info.get_Minutes())+"&studio="+WebUtility.UrlEncode(info.get_Studio())+"&imageMedium="+WebUtility.UrlEncode(info.get_MediumImage())+"&imageSmall="+WebUtility.UrlEncode(info.get_SmallImage());
+			coverImage(info.get_MediumImage());
 		  
 			medPic.Image.Save(coverFile(imageAdd));
 			save_DVD_to_db();
@@ -118,7 +118,7 @@ namespace PrilaRen {
 				imageSmall =		image_small
 			*/
 			
-			addToDbUrl = htmlURLDVDWanted+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(psw)+"&ASIN_dvd="+WebUtility.UrlEncode(info.get_ASIN())+"&title="+WebUtility.UrlEncode(removeQuotes(info.get_Title_full().Replace("&", "/amp/")))+"&prodGroup=DVD&audianceRating="+WebUtility.UrlEncode(info.get_MPAArating())+"&format="+WebUtility.UrlEncode(info.get_RawFormat())+"&runtime="+WebUtility.UrlEncode(info.get_Minutes())+"&studio="+WebUtility.UrlEncode(info.get_Studio())+"&imageMedium="+WebUtility.UrlEncode(info.get_MediumImage())+"&imageSmall="+WebUtility.UrlEncode(info.get_SmallImage().ToString());
+			addToDbUrl = htmlURLDVDWanted+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(psw)+"&ASIN_dvd="+WebUtility.UrlEncode(info.get_ASIN())+"&title="+WebUtility.UrlEncode(removeQuotes(info.get_Title_full().Replace("&", "/amp/")))+"&prodGroup=DVD&audianceRating="+WebUtility.UrlEncode(info.get_MPAArating())+"&format="+WebUtility.UrlEncode(info.get_RawFormat())+"&runtime="+WebUtility.UrlEncode(info.get_Minutes())+"&studio="+WebUtility.UrlEncode(info.get_Studio())+"&imageMedium="+WebUtility.UrlEncode(info.get_MediumImage())+"&imageSmall="+WebUtility.UrlEncode(info.get_SmallImage());
 		}
 		
 		private void set_CD_Wanted_string() {
@@ -140,7 +140,7 @@ namespace PrilaRen {
 					  tracks =			track
 			*/
 				
-			addToDbUrl = htmlURLCDwanted+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(psw)+"&ASIN_music="+WebUtility.UrlEncode(info.get_ASIN())+"&artist="+WebUtility.UrlEncode(info.get_Artist())+"&title="+WebUtility.UrlEncode(info.get_Title_full().Replace("&", "/amp/"))+"&prodgroup=Music&label="+WebUtility.UrlEncode(info.get_MusicLabel())+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+WebUtility.UrlEncode(info.get_SmallImage().ToString())+"&tracks="+WebUtility.UrlEncode(info.get_rawTrackAsString())+"&imageMedium="+WebUtility.UrlEncode(info.get_MediumImage().ToString());
+			addToDbUrl = htmlURLCDwanted+WebUtility.UrlEncode(user)+"&psw="+WebUtility.UrlEncode(psw)+"&ASIN_music="+WebUtility.UrlEncode(info.get_ASIN())+"&artist="+WebUtility.UrlEncode(info.get_Artist())+"&title="+WebUtility.UrlEncode(info.get_Title_full().Replace("&", "/amp/"))+"&prodgroup=Music&label="+WebUtility.UrlEncode(info.get_MusicLabel())+"&nbDisk="+info.get_NbDisc()+"&imageSmall="+WebUtility.UrlEncode(info.get_SmallImage())+"&tracks="+WebUtility.UrlEncode(info.get_rawTrackAsString())+"&imageMedium="+WebUtility.UrlEncode(info.get_MediumImage());
 		}
 		
 		// Shows the cover from its address in medPic, freeing the client and the picture shown before.

@@ -14,7 +14,6 @@ namespace PrilaRen
 
         void checkPHPresponse(string phpResponse)
         {
-            string phpErrorMessages = "";
             string updateProblem = "A problem occured while updating the database.\r\nPlease try again.";
             
             //delete all EOL from phpResponse
@@ -29,44 +28,36 @@ namespace PrilaRen
                 switch (phpResponse)
                 {
                     case "ERROR:1":
-                        phpErrorMessages = "Wrong username or password.\r\nYou sure you have and account at http://www.disclibrary.example?";
-                        phpErrorResponse = phpErrorMessages;
+                        phpErrorResponse = "Wrong username or password.\r\nYou sure you have and account at http://www.disclibrary.example?";
                         break;
 
                     case "ERROR:2":
-                        phpErrorMessages = "A problem occured while connecting to database, try again";
-                        phpErrorResponse = phpErrorMessages;
+                        phpErrorResponse = "A problem occured while connecting to database, try again";
                         break;
 
                     case "ERROR:3":
-                        phpErrorMessages = "Title is allready in your library, or you were searching in the\r\nwrong section.\r\nUpdate aborted.";
-                        phpErrorResponse = phpErrorMessages;
+                        phpErrorResponse = "Title is allready in your library, or you were searching in the\r\nwrong section.\r\nUpdate aborted.";
                         break;
 
                     // Codes 4 through 8 all map to the same generic retry message.
                     case "ERROR:4":
-                        phpErrorMessages = updateProblem;
-                        phpErrorResponse = phpErrorMessages;
+                        phpErrorResponse = updateProblem;
                         break;
 
                     case "ERROR:5":
-                        phpErrorMessages = updateProblem;
-                        phpErrorResponse = phpErrorMessages;
+                        phpErrorResponse = updateProblem;
                         break;
 
                     case "ERROR:6":
-                        phpErrorMessages = updateProblem;
-                        phpErrorResponse = phpErrorMessages;
+                        phpErrorResponse = updateProblem;
                         break;
                      
                     case "ERROR:7":
-                        phpErrorMessages = updateProblem;
-                        phpErrorResponse = phpErrorMessages;
+                        phpErrorResponse = updateProblem;
                         break;
 
                     case "ERROR:8":
-                        phpErrorMessages = updateProblem;
-                        phpErrorResponse = phpErrorMessages;
+                        phpErrorResponse = updateProblem;
                         break;
 
                     default:
