@@ -20,7 +20,7 @@ namespace Boot.UI
 
 		private SimpleTabControl tabControl = null;
 		private DesignerVerbCollection verbs = null;
-		private bool isOld = false;
+		private bool wasTabSelected = false;
 
 		#endregion
 
@@ -83,7 +83,7 @@ namespace Boot.UI
 			try
 			{
 				ISelectionService srv = (ISelectionService)GetService(typeof(ISelectionService));
-				bool value = false;
+				bool tabSelected = false;
 				
 				if (srv == null)
 					return;
@@ -92,16 +92,16 @@ namespace Boot.UI
                 {
                     if (srv.GetComponentSelected(page))
                     {
-                        value = true;
+                        tabSelected = true;
                         break;
                     }
                 }
 
 				// Repaint whenever a tab is selected, even if one already was, and once more when
 				// the selection moves off all tabs.
-				if (value != isOld || value)
+				if (tabSelected != wasTabSelected || tabSelected)
 				{
-                    isOld = value;
+                    wasTabSelected = tabSelected;
 
                     tabControl.Invalidate();
 				}
@@ -253,15 +253,12 @@ namespace Boot.UI
 				{
 					ISelectionService srv = (ISelectionService)GetService(typeof(ISelectionService));
 					tabControl.SelectedItem = page;
-					object[] source = new object[] { page };
 					// Selecting the page in the designer also raises SelectionChanged, which lands
 					// in OnServiceSelectionChange.
-					srv.SetSelectedComponents(source);
+					srv.SetSelectedComponents(new object[] { page });
 					tabControl.Invalidate(true);
 				}
 			}
-
-			return;			
 		}
 
 		/// <summary>

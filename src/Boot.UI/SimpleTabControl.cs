@@ -500,17 +500,17 @@ namespace Boot.UI
 					newSelected.BackColor=Color.Transparent;
 				newSelected.Anchor=AnchorStyles.Top | AnchorStyles.Bottom |AnchorStyles.Left |AnchorStyles.Right;
 				newSelected.Parent=this.ItemsParent;
-				int yy= -1 * this.ItemsParent.Height;
-				newSelected.Bounds= new Rectangle(0,yy,this.ItemsParent.Width,this.ItemsParent.Height);
+				int top= -1 * this.ItemsParent.Height;
+				newSelected.Bounds= new Rectangle(0,top,this.ItemsParent.Width,this.ItemsParent.Height);
 				newSelected.Visible=true;
-				int aa=0;
+				int step=0;
 				while(true)
 				{
-					yy+=aa;
-					if( yy>=0)
+					top+=step;
+					if( top>=0)
 						break;
-					newSelected.Bounds= new Rectangle(0,yy,this.ItemsParent.Width,this.ItemsParent.Height);
-					aa++;
+					newSelected.Bounds= new Rectangle(0,top,this.ItemsParent.Width,this.ItemsParent.Height);
+					step++;
 					Thread.Sleep(50);
 				}
 				// The final bounds are set explicitly because the last step can overshoot past 0.
@@ -586,15 +586,15 @@ namespace Boot.UI
 				// Top layout.
 				// Tab Area
 				_TabArea=new Rectangle(2,UpperSpace,Width-4,TabHeight);
-				int yy=(TabHeight-16)/2+UpperSpace;
+				int iconTop=(TabHeight-16)/2+UpperSpace;
 				// Rigth-Left icons area
-				_LeftIconRect=new Rectangle(Width-36,yy,16,16);
-				_RightIconRect=new Rectangle(Width-18,yy,16,16);
+				_LeftIconRect=new Rectangle(Width-36,iconTop,16,16);
+				_RightIconRect=new Rectangle(Width-18,iconTop,16,16);
 				// Only tabs area
-				int ww=46;
+				int iconsWidth=46;
 				if( !DrawLeftRightBack)
-					ww=38;
-				_OnlyTabsArea=new Rectangle(2,UpperSpace,Width-ww,TabHeight);
+					iconsWidth=38;
+				_OnlyTabsArea=new Rectangle(2,UpperSpace,Width-iconsWidth,TabHeight);
 				// Panel Area
 				_PanelArea=new Rectangle(1,TabHeight+UpperSpace+1,this.Width-2,this.Height-this.UpperSpace-this.TabHeight-1-1);
 				// The panel takes the page area at once, also before its handle exists.
@@ -610,17 +610,17 @@ namespace Boot.UI
 				// Bottom layout
 				// Tab Area
 				_TabArea=new Rectangle(2,Height-UpperSpace-TabHeight,Width-4,TabHeight);
-				int yy=Height-TabHeight-UpperSpace+(TabHeight-16)/2;
+				int iconTop=Height-TabHeight-UpperSpace+(TabHeight-16)/2;
 				// Right-Left icons area
-				_LeftIconRect=new Rectangle(Width-36,yy,16,16);
-				_RightIconRect=new Rectangle(Width-18,yy,16,16);
+				_LeftIconRect=new Rectangle(Width-36,iconTop,16,16);
+				_RightIconRect=new Rectangle(Width-18,iconTop,16,16);
 				// Panel Area
 				_PanelArea=new Rectangle(1,1,Width-2,Height-UpperSpace-TabHeight-1-1);
 				// Only tabs area
-				int ww=46;
+				int iconsWidth=46;
 				if( !DrawLeftRightBack)
-					ww=38;
-				_OnlyTabsArea=new Rectangle(2,this._PanelArea.Bottom,Width-ww,TabHeight);
+					iconsWidth=38;
+				_OnlyTabsArea=new Rectangle(2,this._PanelArea.Bottom,Width-iconsWidth,TabHeight);
 				if( itemsPanel!=null)
 				{
 					itemsPanel.Bounds=_PanelArea;
