@@ -33,7 +33,7 @@ namespace syncDrv
 			url = WebUrl + "/fromAppUpdate.php?usr=" + WebUtility.UrlEncode(user) + "&psw=" + WebUtility.UrlEncode(psw); 
 		}
 
-		private bool retreiveDVDinformation(){
+		private bool retrieveDVDinformation(){
 			string Result = "";
 			bool Check = false;
 			HttpWebResponse resp = null;
@@ -42,22 +42,22 @@ namespace syncDrv
 				HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
 				resp = (HttpWebResponse)req.GetResponse();
 
-				Stream IS = resp.GetResponseStream();
-				StreamReader SR = new StreamReader(IS);
+				Stream stream = resp.GetResponseStream();
+				StreamReader reader = new StreamReader(stream);
 
-				char[] CB = new Char[1024];
+				char[] buffer = new Char[1024];
 
-				int intRead = SR.Read(CB, 0, 1024);
+				int intRead = reader.Read(buffer, 0, 1024);
 				
 				while (intRead > 0)
 				{
-					string STR= new string(CB, 0, intRead); 
-					Result += STR;
-					intRead = SR.Read(CB, 0, 1024);
+					string chunk= new string(buffer, 0, intRead); 
+					Result += chunk;
+					intRead = reader.Read(buffer, 0, 1024);
 				}
 
-				SR.Close();
-				IS.Close();
+				reader.Close();
+				stream.Close();
 				resp.Close();
 
 			}	
@@ -111,8 +111,8 @@ namespace syncDrv
 			remoteAsin = new string[movies.Length];
 			string [] AsinSplit;
 			for(int i=0;i<movies.Length - 1;i++){
-			  AsinSplit = Regex.Split(movies[i].ToString(),"~");
-              remoteAsin[i] = AsinSplit[0].ToString().Remove(0,1);
+			  AsinSplit = Regex.Split(movies[i],"~");
+              remoteAsin[i] = AsinSplit[0].Remove(0,1);
 			}
 		}
 
@@ -121,9 +121,9 @@ namespace syncDrv
 		
 			ArrayList remove = new ArrayList();
 			for(int i=1;i<localAsin.Length;i++){
-			   int RemoteASIN = Array.BinarySearch(remoteAsin,localAsin[i].ToString());
-			   if (RemoteASIN >= 0){ continue; }
-			   else{ remove.Add(localAsin[i].ToString()); }
+			   int found = Array.BinarySearch(remoteAsin,localAsin[i]);
+			   if (found >= 0){ continue; }
+			   else{ remove.Add(localAsin[i]); }
 			}
 			deleteFromDb(remove);
 			return remove;
@@ -131,36 +131,36 @@ namespace syncDrv
 
 		private void saveToDb(string[] AllMovieData,ArrayList newAsin){
 			try{	
-					string [] Temp;
+					string [] movieData;
 					for(int i=0;i<AllMovieData.Length;i++){
-					Temp = Regex.Split(movies[i].ToString(),"~");
+					movieData = Regex.Split(movies[i],"~");
 					for(int j=0;j<newAsin.Count;j++){
-						if(newAsin[j].ToString() == Temp[0].ToString().Remove(0,1)){
+						if(newAsin[j].ToString() == movieData[0].Remove(0,1)){
 							
 								newAsin.RemoveAt(j);
 								dbConnect.Open();
-								if(Temp[5].ToString() == "") Temp[5] = "0";
+								if(movieData[5] == "") movieData[5] = "0";
 
-								for(int k=0;k<Temp.Length;k++){
-									Temp[k] = Temp[k].Replace("'","/amp/");
+								for(int k=0;k<movieData.Length;k++){
+									movieData[k] = movieData[k].Replace("'","/amp/");
 								}
-								if(Temp[5].ToString() == "UNKNOWN") Temp[5] = "0";
-								Image myImage = new Bitmap(new System.IO.MemoryStream(new WebClient().DownloadData(Temp[7].ToString().Replace("#",""))));
+								if(movieData[5] == "UNKNOWN") movieData[5] = "0";
+								Image myImage = new Bitmap(new System.IO.MemoryStream(new WebClient().DownloadData(movieData[7].Replace("#",""))));
 								string coverFolder = "data/covers/";
-								string coverPath = coverFolder+Temp[0].ToString().Remove(0,1)+".jpg";
+								string coverPath = coverFolder+movieData[0].Remove(0,1)+".jpg";
 								if(isInsideFolder(coverFolder, coverPath)) myImage.Save(coverPath);
 								myImage.Dispose();
 								string sql = "INSERT INTO DVD_discs(userID,Asin,title,audiance_rating,format,runtime,studio,image_small)"+
 											 "VALUES(?,?,?,?,?,?,?,?)";
 								OleDbCommand ADOcommand = new OleDbCommand(sql,dbConnect);
 								ADOcommand.Parameters.AddWithValue("@userID", user ?? "");
-								ADOcommand.Parameters.AddWithValue("@Asin", Temp[0].ToString().Remove(0,1));
-								ADOcommand.Parameters.AddWithValue("@title", Temp[1].ToString());
-								ADOcommand.Parameters.AddWithValue("@audiance_rating", Temp[3].ToString());
-								ADOcommand.Parameters.AddWithValue("@format", Temp[4].ToString());
-								ADOcommand.Parameters.AddWithValue("@runtime", Temp[5].ToString());
-								ADOcommand.Parameters.AddWithValue("@studio", Temp[6].ToString());
-								ADOcommand.Parameters.AddWithValue("@image_small", Temp[7].ToString());
+								ADOcommand.Parameters.AddWithValue("@Asin", movieData[0].Remove(0,1));
+								ADOcommand.Parameters.AddWithValue("@title", movieData[1]);
+								ADOcommand.Parameters.AddWithValue("@audiance_rating", movieData[3]);
+								ADOcommand.Parameters.AddWithValue("@format", movieData[4]);
+								ADOcommand.Parameters.AddWithValue("@runtime", movieData[5]);
+								ADOcommand.Parameters.AddWithValue("@studio", movieData[6]);
+								ADOcommand.Parameters.AddWithValue("@image_small", movieData[7]);
 								ADOcommand.ExecuteNonQuery();
 								dbConnect.Close();
 							}
@@ -212,12 +212,12 @@ namespace syncDrv
 		public ArrayList getRemoteAsinToAdd(){
 			ArrayList addToLocal = new ArrayList();
 			for(int i=1;i<remoteAsin.Length;i++){
-			   int LocalASIN = Array.BinarySearch(localAsin,remoteAsin[i].ToString());
-			   if (LocalASIN >= 0){ continue; }
+			   int found = Array.BinarySearch(localAsin,remoteAsin[i]);
+			   if (found >= 0){ continue; }
 			   else{ 
-				   addToLocal.Add(remoteAsin[i].ToString());
+				   addToLocal.Add(remoteAsin[i]);
 				   // saveToDb takes each saved ASIN off the list it gets, so it gets one of its own.
-				   saveToDb(movies,new ArrayList(new string[] { remoteAsin[i].ToString() }));
+				   saveToDb(movies,new ArrayList(new string[] { remoteAsin[i] }));
 			   }
 			}
 			return addToLocal;
@@ -226,7 +226,7 @@ namespace syncDrv
 		public ArrayList Run(){
 			this.createURL();
 	
-			if(this.retreiveDVDinformation()){
+			if(this.retrieveDVDinformation()){
 			  this.getLocalAsin();
 			  // The local titles could not be read: nothing is synced.
 			  if(this.localAsin == null) return null;
