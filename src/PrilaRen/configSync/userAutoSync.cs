@@ -21,10 +21,10 @@ namespace PrilaRen.configSync
       password = psw;
       autoSync = sync;
       // The preference is written as soon as it is constructed.
-      syncAutoCheck();
+      saveAutoSync();
     }
 
-    private bool syncAutoCheck()
+    private bool saveAutoSync()
     {
       try
       {
