@@ -57,7 +57,7 @@ namespace LIBexportpdf
 					CDinfo = CDinfo + myReader.GetValue(4).ToString() + "~";
 					CDinfo = CDinfo + myReader.GetValue(3).ToString() + "~";
 					CDinfo = CDinfo + myReader.GetValue(5).ToString() + "#";
-					CD.Add((string)CDinfo);
+					CD.Add(CDinfo);
 					CDinfo = "";
 				}
 				dbConnect.Close();
@@ -91,7 +91,7 @@ namespace LIBexportpdf
 					DVDinfo = DVDinfo + myReader.GetValue(5).ToString() + "~";
 					DVDinfo = DVDinfo + myReader.GetValue(6).ToString() + "~";
 					DVDinfo = DVDinfo + myReader.GetValue(7).ToString() + "#";
-					DVD.Add((string)DVDinfo);
+					DVD.Add(DVDinfo);
 					DVDinfo = "";
 				}
 				dbConnect.Close();
@@ -112,12 +112,10 @@ namespace LIBexportpdf
 			try
 			{
 
-				PdfWriter writer =
 				PdfWriter.GetInstance(document, new FileStream(pdf_filename + ".pdf", FileMode.Create));
 
 				string[] split = new string[0];
-				Font font =	new Font();
-				font = FontFactory.GetFont("Times-Roman", 9, Font.NORMAL);
+				Font font = FontFactory.GetFont("Times-Roman", 9, Font.NORMAL);
 				document.AddTitle(user + "'s CD Library");
 				document.AddSubject("Entered Music titles in Media Manager");
 				document.AddCreator("Zalleza Media Storage Manager");
@@ -136,12 +134,12 @@ namespace LIBexportpdf
 					// Drops the "#" terminator; an empty last column still leaves length one, so
 					// this never throws.
 					split[2] = split[2].Remove(split[2].Length - 1, 1);
-					Paragraph title = new Paragraph("TITLE : " + split[0].ToString() + "\n", font);
-					Paragraph type = new Paragraph("Artist : " + split[1].ToString() + "\n", font);
-					Paragraph movieLength = new Paragraph("Label : " + split[2].ToString() + "\n-------\n", font);
+					Paragraph title = new Paragraph("TITLE : " + split[0] + "\n", font);
+					Paragraph artist = new Paragraph("Artist : " + split[1] + "\n", font);
+					Paragraph label = new Paragraph("Label : " + split[2] + "\n-------\n", font);
 					document.Add(title);
-					document.Add(type);
-					document.Add(movieLength);
+					document.Add(artist);
+					document.Add(label);
 
 				}
 			}
@@ -163,12 +161,10 @@ namespace LIBexportpdf
 			try
 			{
 
-				PdfWriter writer =
 				PdfWriter.GetInstance(document, new FileStream(pdf_filename + ".pdf", FileMode.Create));
 
 				string[] split = new string[0];
-				Font font =	new Font();
-				font = FontFactory.GetFont("Times-Roman", 9, Font.NORMAL);
+				Font font = FontFactory.GetFont("Times-Roman", 9, Font.NORMAL);
 				document.AddTitle(user + "'s DVD Library");
 				document.AddSubject("Entered DVD titles in Media Manager");
 				document.AddCreator("Zalleza Media Storage Manager");
@@ -184,12 +180,12 @@ namespace LIBexportpdf
 					split = Regex.Split((string)DVD[y], "~");
 					// Index 3 carries the "#" here because DVD rows have four fields.
 					split[3] = split[3].Remove(split[3].Length - 1, 1);
-					Paragraph title = new Paragraph("TITLE : " + split[0].ToString() + "\n", font);
-					Paragraph type = new Paragraph("MINUTES : " + split[2].ToString() + "\n", font);
-					Paragraph movieLength = new Paragraph("STUDIO : " + split[3].ToString() + "\n-------\n", font);
+					Paragraph title = new Paragraph("TITLE : " + split[0] + "\n", font);
+					Paragraph minutes = new Paragraph("MINUTES : " + split[2] + "\n", font);
+					Paragraph studio = new Paragraph("STUDIO : " + split[3] + "\n-------\n", font);
 					document.Add(title);
-					document.Add(type);
-					document.Add(movieLength);
+					document.Add(minutes);
+					document.Add(studio);
 
 				}
 			}
