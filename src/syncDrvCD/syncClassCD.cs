@@ -1,4 +1,4 @@
- using System;
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -38,7 +38,7 @@ namespace syncDrvCD
 
             WebUrl = "http://203.0.113.10";
 
-        }//syncClass
+        }//syncClassCD
 
         //Create the url from the parameters given
         private void createURL()
@@ -48,10 +48,10 @@ namespace syncDrvCD
         }//createURL
 
         //download CD information
-        private bool retreiveDVDinformation()
+        private bool retrieveCDinformation()
         {
             string results = "";
-            bool RE = false;
+            bool success = false;
             HttpWebResponse response = null;
             try
             {
@@ -92,15 +92,15 @@ namespace syncDrvCD
                 results = results.Replace("<br>", "@");
 
                 music = Regex.Split(results, "@");
-                RE = true;
+                success = true;
             }
             else
             {
                 MessageBox.Show("Username or Password is incorrect.", "Cannot connection to Database",MessageBoxButtons.OK,MessageBoxIcon.Warning);
             }//else
 
-            return RE;
-        }//runProgram
+            return success;
+        }//retrieveCDinformation
 
         //Read data in DataBase Table, store into array
         private void getLocalAsin()
@@ -142,8 +142,8 @@ namespace syncDrvCD
             string[] information;
             for (int i = 0; i < music.Length - 1; ++i)
             {
-                information = Regex.Split(music[i].ToString(), "~");
-                remoteAsin[i] = information[0].ToString().Remove(0, 1);
+                information = Regex.Split(music[i], "~");
+                remoteAsin[i] = information[0].Remove(0, 1);
             }//for
         }//getOnlineAsin
 
@@ -152,13 +152,13 @@ namespace syncDrvCD
             ArrayList delAsin = new ArrayList();
             for (int i = 1; i < localAsin.Length; ++i)
             {
-                int Te = Array.BinarySearch(remoteAsin, localAsin[i].ToString());
+                int found = Array.BinarySearch(remoteAsin, localAsin[i]);
                 //if element is found in the array
-                if (Te >= 0)
+                if (found >= 0)
                 { }//if
                 //if element was not found then save to list
                 else
-                    delAsin.Add(localAsin[i].ToString());
+                    delAsin.Add(localAsin[i]);
             }//for
             deleteFromDb(delAsin);
             return delAsin;
@@ -172,10 +172,10 @@ namespace syncDrvCD
                 string[] musicData;
                 for (int i = 0; i < AllMusicData.Length; ++i)
                 {
-                    musicData = Regex.Split(music[i].ToString(), "~");
+                    musicData = Regex.Split(music[i], "~");
                     for (int n = 0; n < newAsin.Count; ++n)
                     {
-                        if (newAsin[n].ToString() == musicData[0].ToString().Remove(0,1))
+                        if (newAsin[n].ToString() == musicData[0].Remove(0,1))
                         {
                             newAsin.RemoveAt(n);
                             dbConnect.Open();
@@ -187,8 +187,8 @@ namespace syncDrvCD
                             }//for
 
                             //save image
-                            string coverFile = coverPath(musicData[0].ToString().Remove(0, 1));
-                            Image MyImage = new Bitmap(new MemoryStream(new WebClient().DownloadData(musicData[6].ToString().Replace("#", ""))));
+                            string coverFile = coverPath(musicData[0].Remove(0, 1));
+                            Image MyImage = new Bitmap(new MemoryStream(new WebClient().DownloadData(musicData[6].Replace("#", ""))));
                             MyImage.Save(coverFile);
                             MyImage.Dispose();
 
@@ -198,12 +198,12 @@ namespace syncDrvCD
                             //prepare SQL statement
                             OleDbCommand myCommand = new OleDbCommand(myQuery, dbConnect);
                             myCommand.Parameters.AddWithValue("?", user);
-                            myCommand.Parameters.AddWithValue("?", musicData[0].ToString().Remove(0, 1));
-                            myCommand.Parameters.AddWithValue("?", musicData[1].ToString());
-                            myCommand.Parameters.AddWithValue("?", musicData[5].ToString());
-                            myCommand.Parameters.AddWithValue("?", musicData[3].ToString());
-                            myCommand.Parameters.AddWithValue("?", musicData[4].ToString());
-                            myCommand.Parameters.AddWithValue("?", musicData[6].ToString().Replace("#", ""));
+                            myCommand.Parameters.AddWithValue("?", musicData[0].Remove(0, 1));
+                            myCommand.Parameters.AddWithValue("?", musicData[1]);
+                            myCommand.Parameters.AddWithValue("?", musicData[5]);
+                            myCommand.Parameters.AddWithValue("?", musicData[3]);
+                            myCommand.Parameters.AddWithValue("?", musicData[4]);
+                            myCommand.Parameters.AddWithValue("?", musicData[6].Replace("#", ""));
                             //pass SQL statement to Database
                             myCommand.ExecuteNonQuery();
                             dbConnect.Close();
@@ -219,18 +219,18 @@ namespace syncDrvCD
         }//saveToDb
 
         //delete
-        private void deleteFromDb(System.Collections.ArrayList delAsin)
+        private void deleteFromDb(ArrayList delAsin)
         {
             try
             {
                 for (int i = 0; i < delAsin.Count; ++i)
                 {
-                    string myQuery1 = "DELETE FROM CD_discs WHERE Asin = ? AND userID=?";
+                    string myQuery = "DELETE FROM CD_discs WHERE Asin = ? AND userID=?";
                     dbConnect.Open();
-                    OleDbCommand myCommand1 = new OleDbCommand(myQuery1, dbConnect);
-                    myCommand1.Parameters.AddWithValue("?", delAsin[i].ToString());
-                    myCommand1.Parameters.AddWithValue("?", user);
-                    myCommand1.ExecuteNonQuery();
+                    OleDbCommand myCommand = new OleDbCommand(myQuery, dbConnect);
+                    myCommand.Parameters.AddWithValue("?", delAsin[i].ToString());
+                    myCommand.Parameters.AddWithValue("?", user);
+                    myCommand.ExecuteNonQuery();
                     dbConnect.Close();
                 }
             }
@@ -303,13 +303,13 @@ namespace syncDrvCD
             ArrayList newAsin = new ArrayList();
             for (int i = 1; i < remoteAsin.Length; ++i)
             {
-                int Te = Array.BinarySearch(localAsin, remoteAsin[i].ToString());
+                int found = Array.BinarySearch(localAsin, remoteAsin[i]);
                 //if element was not found then save to list
-                if(Te < 0)
+                if(found < 0)
                 {
-                    newAsin.Add(remoteAsin[i].ToString());
+                    newAsin.Add(remoteAsin[i]);
                     //saveToDb takes each saved ASIN off the list it gets, so it gets one of its own
-                    saveToDb(music, new ArrayList(new string[] { remoteAsin[i].ToString() }));
+                    saveToDb(music, new ArrayList(new string[] { remoteAsin[i] }));
                 }
             }//for
             return newAsin;
@@ -320,8 +320,8 @@ namespace syncDrvCD
         {
             createURL();
 
-            ArrayList dbes = null;
-            if (retreiveDVDinformation())
+            ArrayList removed = null;
+            if (retrieveCDinformation())
             {
                 //download all asin from local db
                 getLocalAsin();
@@ -343,11 +343,11 @@ namespace syncDrvCD
                 checkImages();
 
                 //compare wich ones the user has to delete in his account
-                dbes = getLocalAsinToRemove();
+                removed = getLocalAsinToRemove();
 
             }//if
-            return dbes;
+            return removed;
         }//runProgram
 
-    }//syncClass
+    }//syncClassCD
 }
