@@ -160,7 +160,7 @@ namespace PrilaRen
             System.Collections.ArrayList mp3DiscFilesToSend = new System.Collections.ArrayList();
 
             syncMP3Drv.syncMP3 mp3 = new syncMP3Drv.syncMP3(txtUserName.Text, txtPassword.Text);
-            customerId = mp3.retreiveCustomerID();
+            customerId = mp3.retrieveCustomerID();
             mp3InfoRetVal = mp3.getMP3information();
             mp3DiscFilesToSend = mp3.getMP3DiscFiles();
 
@@ -275,7 +275,7 @@ namespace PrilaRen
 
             PrilaRen.configDrv.configUser gui = new PrilaRen.configDrv.configUser();
             userInfoRetVal = gui.Run();
-            customerIdRetVal = gui.retreiveCustomerID();
+            customerIdRetVal = gui.retrieveCustomerID();
 
             if (userInfoRetVal.Count > 0)
             {
@@ -365,7 +365,7 @@ namespace PrilaRen
                     try
                     {
                         System.Collections.ArrayList retVal = gui.Run();
-                        outputValuel = gui.retreiveCustomerID();
+                        outputValuel = gui.retrieveCustomerID();
                         // Here only this exact string, line break included, counts as a failed
                         // login. btn_login_Click instead treats any reply containing "ERROR:1" as
                         // failure.
@@ -419,7 +419,7 @@ namespace PrilaRen
                     try
                     {
                         gui.Run();
-                        outputValuel = gui.retreiveCustomerID();
+                        outputValuel = gui.retrieveCustomerID();
 
                         // Any reply containing "ERROR" is a failed login: "ERROR:1" a wrong user or
                         // password, "ERROR:2" no answer to check them with. Everything else counts

@@ -40,7 +40,7 @@ namespace PrilaRen.Tests
             using (var dialogs = new Dialogs())
             {
                 Assert.Null(new syncDrv.syncClass("demo2", "wrong").Run());
-                Assert.Null(new syncMP3Drv.syncMP3("demo", "wrong").retreiveCustomerID());
+                Assert.Null(new syncMP3Drv.syncMP3("demo", "wrong").retrieveCustomerID());
                 Assert.Equal(new[] { "Cannot connection to Database", "Cannot connection to Database" }, dialogs.Shown);
             }
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM DVD_discs WHERE userID='demo2'"));
@@ -61,7 +61,7 @@ namespace PrilaRen.Tests
                 {
                     Assert.Null(new syncDrv.syncClass("demo4", "demo4").Run());
                     Assert.Null(new syncDrvCD.syncClassCD("demo4", "demo4").Run());
-                    Assert.Null(new syncMP3Drv.syncMP3("demo4", "demo4").retreiveCustomerID());
+                    Assert.Null(new syncMP3Drv.syncMP3("demo4", "demo4").retrieveCustomerID());
                     Assert.Equal(3, dialogs.Shown.Count(t => t == "Could not contact Server"));
                 }
             }
@@ -77,7 +77,7 @@ namespace PrilaRen.Tests
         public void PasswordWithAmpersandHashAndSpaceReachesTheAccount()
         {
             Assert.Equal("4", new statLIB.mediaStats("sym", "p&ss #1").getLentDVDs());
-            Assert.Equal("1004\r\n", new syncMP3Drv.syncMP3("sym", "p&ss #1").retreiveCustomerID());
+            Assert.Equal("1004\r\n", new syncMP3Drv.syncMP3("sym", "p&ss #1").retrieveCustomerID());
             Assert.NotNull(new syncDrv.syncClass("sym", "p&ss #1").Run());
             Assert.NotNull(new syncDrvCD.syncClassCD("sym", "p&ss #1").Run());
         }
@@ -99,7 +99,7 @@ namespace PrilaRen.Tests
             object disc = Db.Scalar("SELECT id FROM mp3Disc WHERE userID='demo'");
             Db.Scalar("INSERT INTO mp3FileList(userID,disc_id,filename,disc_name) VALUES('demo',?,'one.mp3','Road Trip'),('demo',?,'two.mp3','Road Trip')", disc, disc);
             var mp3 = new syncMP3Drv.syncMP3("demo", "demo");
-            Assert.Equal("1001\r\n", mp3.retreiveCustomerID());
+            Assert.Equal("1001\r\n", mp3.retrieveCustomerID());
             Assert.NotNull(mp3.getMP3information());
             Assert.Equal(new object[] { "one", "two" }, mp3.getMP3DiscFiles().ToArray());
             string csv = "data/demo_" + mp3.getRandomFileName() + ".csv";

@@ -133,7 +133,7 @@ namespace PrilaRen.configDrv
         /// Checks the user and password with the web service: the customer id, or "ERROR:1" for a
         /// wrong user or password, each ended by one line break.
         /// </summary>
-        public string retreiveCustomerID()
+        public string retrieveCustomerID()
         {
             string info = "";
             try

@@ -38,7 +38,7 @@ namespace syncMP3Drv
 		private string WebUrl = "http://203.0.113.10/";
 
 		private string ID_Cust = null;
-		private ArrayList dicsInfo = new ArrayList();
+		private ArrayList discInfo = new ArrayList();
 		private ArrayList discFiles = new ArrayList();
 		private int DiscCount = 0;
 		private int discNameField = 2;
@@ -100,13 +100,13 @@ namespace syncMP3Drv
 			Random rnd = new Random(seed);
 
 			// Create the output filename
-			char[] pwdChars = null ;
+			char[] nameChars = null ;
 			if (minLength < maxLength)
-				pwdChars = new char[rnd.Next(minLength, maxLength+1)] ;
+				nameChars = new char[rnd.Next(minLength, maxLength+1)] ;
 			else
-				pwdChars = new char[minLength] ;
+				nameChars = new char[minLength] ;
 			int charsLeft = availableCategories.Length-1;
-			for (int i=0; i<pwdChars.Length; i++)
+			for (int i=0; i<nameChars.Length; i++)
 			{
 				// Choose a random category among those still available
 				int r;
@@ -122,7 +122,7 @@ namespace syncMP3Drv
 				else
 					index = rnd.Next(0, lastIndex + 1);
 				
-				pwdChars[i] = charGroups[category][index];
+				nameChars[i] = charGroups[category][index];
 				
 				if (lastIndex == 0)
 					charGroupSizes[category] = charGroups[category].Length;
@@ -154,10 +154,10 @@ namespace syncMP3Drv
 					charsLeft--;
 				}
 			}
-			return new String(pwdChars);
+			return new String(nameChars);
 		}
 
-        public string retreiveCustomerID()
+        public string retrieveCustomerID()
 			{
 				string info = "";
 				HttpWebResponse response = null;
@@ -224,9 +224,9 @@ namespace syncMP3Drv
 				mp3Disc = Regex.Split(info, "~");
 				dbConnect.Close();
 				for(int J=0; J< mp3Disc.Length-1 ; J++)
-					dicsInfo.Add(mp3Disc[J].ToString());
+					discInfo.Add(mp3Disc[J]);
 
-				return dicsInfo;
+				return discInfo;
 			}
 			catch
 			{
@@ -244,7 +244,7 @@ namespace syncMP3Drv
 			{
 				for(int i = 0; i < DiscCount*5; i+=5)
 				{
-					string query = "SELECT filename FROM mp3FileList WHERE disc_id =" +dicsInfo[i].ToString()+" AND userID=?";
+					string query = "SELECT filename FROM mp3FileList WHERE disc_id =" +discInfo[i].ToString()+" AND userID=?";
 					String info = "";
 					dbConnect.Open();
 					OleDbCommand cmd = new OleDbCommand(query,dbConnect);
@@ -257,7 +257,7 @@ namespace syncMP3Drv
 					mp3DiscFiles = Regex.Split(info, "~");
 					dbConnect.Close();
 					for(int J=0; J< mp3DiscFiles.Length-1 ; J++)
-						discFiles.Add(mp3DiscFiles[J].ToString().Remove((mp3DiscFiles[J].Length) - 4,4));
+						discFiles.Add(mp3DiscFiles[J].Remove((mp3DiscFiles[J].Length) - 4,4));
 					makeCSVfile();
 				}
 				return discFiles;
@@ -297,9 +297,9 @@ namespace syncMP3Drv
 
 						sb = new StringBuilder();
 						sb.Append(ID_Cust.Remove(ID_Cust.Length - 2, 2)+",");
-						sb.Append(mp3Disc[discNameField].ToString()+",");
+						sb.Append(mp3Disc[discNameField]+",");
 						sb.Append(mp3DiscFiles.Length - 1 + ",");
-						sb.Append(mp3DiscFiles[i].ToString()+","+(1+i)+"\r\n");
+						sb.Append(mp3DiscFiles[i]+","+(1+i)+"\r\n");
 						sw.Write(sb.ToString());
 						sw.Flush();
 						sb = null;
@@ -325,9 +325,9 @@ namespace syncMP3Drv
 						//add song position within disc
 						sb = new StringBuilder();
 						sb.Append(ID_Cust.Remove(ID_Cust.Length - 2, 2)+",");
-						sb.Append(mp3Disc[discNameField].ToString()+",");
+						sb.Append(mp3Disc[discNameField]+",");
 						sb.Append(mp3DiscFiles.Length - 1+",");
-						sb.Append(mp3DiscFiles[i].ToString()+","+(1+i)+"\r\n");
+						sb.Append(mp3DiscFiles[i]+","+(1+i)+"\r\n");
 						sw.Write(sb.ToString());
 						sw.Flush();
 						sb = null;
