@@ -218,7 +218,7 @@ namespace PrilaRen
 						for (int j = 0; j < results[i].Length; j++)
 						{
 							// populating the listbox with the track count and name
-							this.lstTracks.Items.Add((j+1) + "-" + results[i][j].ToString());
+							this.lstTracks.Items.Add((j+1) + "-" + results[i][j]);
 						}	// end of loop of track
 					}	// end of loop through number of disc
 				}

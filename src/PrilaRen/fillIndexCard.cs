@@ -412,7 +412,7 @@ namespace PrilaRen
 
 		private void DragAndDropListViewChoose_MouseHover(object sender, System.EventArgs e)
 		{
-			refeshList ();
+			refreshList ();
 		}
 
 		private void DragAndDropListViewChoose_MouseDown(object sender, System.EventArgs e)
@@ -432,7 +432,7 @@ namespace PrilaRen
 				DragAndDropListViewAdded.AllowDrop = true;
 			}
 		}
-		private void refeshList() {
+		private void refreshList() {
 			// Rebuilds every row so the third column holds its 1-based position, e.g. three rows
 			// become 1, 2, 3 after reordering. It runs on hover over the source list, so numbers
 			// are refreshed only then.
@@ -444,7 +444,7 @@ namespace PrilaRen
 				// Rows are joined with a line break, which no title holds, and split again, so rt[0]
 				// is the media, rt[1] the title (a "~" in it stays) and rt[2] the new position.
 				string [] rt = Regex.Split (temp[y], "\n");
-				DragAndDropListViewAdded.Items.Add(new ListViewItem(new string[] {rt[0].ToString() + "", rt [1].ToString () + "", rt[2].ToString () + ""}));
+				DragAndDropListViewAdded.Items.Add(new ListViewItem(new string[] {rt[0], rt[1], rt[2]}));
 			}
 		}
 

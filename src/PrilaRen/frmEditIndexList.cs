@@ -392,15 +392,15 @@ namespace PrilaRen
                 // For "<empty> slot# 3" this gives "<empty> slot" and " 3", with the leading
                 // space. The ninth column of the row is compared with that text. A name without
                 // '#' throws here and falls to the catch.
-                string[] tipoff = name.Split('#');
+                string[] slotParts = name.Split('#');
                 OleDbCommand dbIndate = new OleDbCommand(updateEm, dbConnect);
                 OleDbDataReader dbScan = dbIndate.ExecuteReader();
                 dbScan.Read();
-                if(dbScan.GetValue(8).ToString()!=tipoff[1].ToString())
+                if(dbScan.GetValue(8).ToString()!=slotParts[1])
                 {
                     // Renames the placeholder to match its new slot, e.g. "<empty> slot# 3" moved
                     // to slot 5 becomes "<empty> slot# 5".
-                    string identify = tipoff[0].ToString()+ "# " + x.ToString();
+                    string identify = slotParts[0]+ "# " + x.ToString();
                     string change = "UPDATE index_card SET index_ident='" + sqlText(identify) + "' WHERE index_ident='" + sqlText(name) + "' AND index_name='" + sqlText(indexListName) + "' AND userID='"+sqlText(user)+"'";
                     OleDbCommand dbLast = new OleDbCommand(change, dbConnect);
                     dbLast.ExecuteNonQuery();
